@@ -362,11 +362,13 @@ namespace GalmeRel
 
         private void btnDeleteAdmin_Click(object sender, EventArgs e)
         {
-            // DConnected is never set in this class, so this check decides whether DeleteAdmin is
-            // reached at all.
+            // Like the other device buttons, this opens its own connection to the device in the
+            // fields and closes it again.
+            DConnected = log.Connect(this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text), int.Parse(this.txtDeviceNo.Text));
             if(DConnected)
             {
                 var res =log.DeleteAdmin();
+                log.Disconnect();
                 DB.Messagebox("Admin Delete "+res.ToString());
             } else
             {

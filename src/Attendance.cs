@@ -181,8 +181,8 @@ namespace GalmeRel
                             }
                             else
                             {
-                                // StopAutoReadingTimer runs only when auto read is off.
-                                if (!autoread)
+                                // A failing device stops auto read, so its error is shown once.
+                                if (autoread)
                                 {
                                     StopAutoReadingTimer();
                                 }
@@ -193,7 +193,7 @@ namespace GalmeRel
                         }
                         catch (Exception ex)
                         {
-                            if (!autoread)
+                            if (autoread)
                             {
                                 StopAutoReadingTimer();
                             }
@@ -225,7 +225,7 @@ namespace GalmeRel
                 }
                 catch (Exception ex)
                 {
-                    if (!autoread)
+                    if (autoread)
                     {
                         this.StopAutoReadingTimer();
                     }

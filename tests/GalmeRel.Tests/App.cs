@@ -99,7 +99,10 @@ namespace GalmeRel.Tests
                     }
                     done.Set();
                 });
-                done.WaitOne();
+                if (!done.WaitOne(TimeSpan.FromMinutes(3)))
+                {
+                    throw new TimeoutException("The test did not end within three minutes.");
+                }
             }
             if (failure != null)
             {

@@ -1,0 +1,344 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using Device;
+using Xunit;
+
+namespace GalmeRel.Tests
+{
+    public class AttendanceTests
+    {
+        static readonly DateTime Day = new DateTime(2026, 12, 14);
+
+        static void Staff(int code, string name, string time = "09:00", string type = "Staff", string department = "Accounts",
+            string designation = "Clerk", string mobile = "111", string altMobile = "222", string shift = "Day")
+        {
+            App.Sql("insert into Staff(staff_code,name,staff_type,department,designation,mobile,alt_mobile,shift,mon,tue,wed,thu,fri,sat,sun) values(" +
+                code + ",'" + name + "','" + type + "','" + department + "','" + designation + "','" + mobile + "','" + altMobile + "','" + shift + "'" +
+                string.Concat(Enumerable.Repeat(",'" + time + "'", 7)) + ")");
+        }
+
+        static void Punch(int code, string time, string status = "F")
+        {
+            App.Sql("insert into attendance_log(device_no,staff_code,dates,verify,att_status) values(1,'" + code + "','" + time + "',1,'" + status + "')");
+        }
+
+        static void Device(string no, int port, string status = "Active")
+        {
+            App.Sql("insert into Device(device_no,port,ip_address,status,device_type) values('" + no + "','" + port + "','127.0.0.1','" + status + "','Device ZK')");
+        }
+
+        static int ClosedPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        static Form Daily(DateTime day)
+        {
+            Form daily = App.Screen("dailyAttendanceToolStripMenuItem");
+            App.Get<DateTimePicker>(daily, "dtpDate").Value = day;
+            return daily;
+        }
+
+        static DataRow Attendance(string name)
+        {
+            return App.Rows("select a.* from attendance a inner join Staff s on s.staff_id=a.staff_id where s.name='" + name + "'").Rows.Cast<DataRow>().Single();
+        }
+
+        static string[] Statuses()
+        {
+            return App.Rows("select att_status from attendance_log order by dates").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void ReadStoresTheSelectedDaysPunchesOfTheDevice()
+        {
+            App.Run(app =>
+            {
+                DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "2,2026-12-14 09:05:00,1", "1,2026-12-15 09:00:00,1");
+                Device("1", device.Port);
+                App.Click(Daily(Day), "brnRead");
+                DataTable log = App.Rows("select * from attendance_log order by dates");
+                Assert.Equal(new[] { Day.AddHours(9), Day.AddHours(9).AddMinutes(5) }, log.Rows.Cast<DataRow>().Select(r => (DateTime)r["dates"]));
+                Assert.Equal(new[] { "1", "2" }, log.Rows.Cast<DataRow>().Select(r => r["staff_code"]));
+                Assert.Equal(new[] { "F", "F" }, Statuses());
+                Assert.Equal(new[] { "Message: New Data Found 2" }, app.Messages);
+                device.Stop();
+            });
+        }
+
+        [Fact]
+        public void ReadSkipsStoredPunchesAndGoesOnPastAnUnreachableDevice()
+        {
+            App.Run(app =>
+            {
+                DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "1,2026-12-14 18:00:00,1");
+                Device("9", ClosedPort());
+                Device("1", device.Port);
+                Device("2", device.Port, "InActive");
+                Punch(1, "2026-12-14 09:00:00");
+                App.Click(Daily(Day), "brnRead");
+                Assert.Equal(new[] { "Error: Error connecting to device 9 ", "Message: New Data Found 1" }, app.Messages);
+                Assert.Equal(2, App.Rows("select * from attendance_log").Rows.Count);
+                device.Stop();
+            });
+        }
+
+        [Fact]
+        public void SetPairsPunchesRejectsDuplicatesAndMarksAbsentStaff()
+        {
+            App.Run(app =>
+            {
+                Staff(1, "Ann");
+                Staff(2, "Bob");
+                Punch(1, "2026-12-14 09:00:00");
+                Punch(1, "2026-12-14 09:01:30");
+                Punch(1, "2026-12-14 17:00:00");
+                App.Click(Daily(Day), "btnSetAttendance");
+
+                DataRow ann = Attendance("Ann");
+                Assert.Equal(new object[] { "09:00:00", "17:00:00", "08:00:00", "Present", "Before Time", "O", Day },
+                    new[] { ann["in_time"], ann["out_time"], ann["total_time"], ann["status"], ann["condition"], ann["inout"], ann["dates"] });
+                DataRow bob = Attendance("Bob");
+                Assert.Equal(new object[] { "", "Absent", "Absent", "I" }, new[] { bob["in_time"], bob["status"], bob["condition"], bob["inout"] });
+                Assert.Equal(new[] { "U", "R", "U" }, Statuses());
+                Assert.Equal(new[] { "Message: Attendance read successfully" }, app.Messages);
+            });
+        }
+
+        [Fact]
+        public void SetTakesTheConditionFromTheSettingsThresholds()
+        {
+            App.Run(app =>
+            {
+                App.Sql("update software_setting set before_minute=5,late_minute=10,absent_minute=30");
+                DB.dtSettings = App.Rows("select * from software_setting");
+                string[] names = { "Early", "Good", "Late", "Away", "Free", "Off" };
+                string[] times = { "09:00", "09:00", "09:00", "09:00", "", "00:00" };
+                string[] punches = { "09:03", "09:07", "09:12", "09:45", "09:00", "09:00" };
+                for (int i = 0; i < names.Length; i++)
+                {
+                    Staff(i + 1, names[i], times[i]);
+                    Punch(i + 1, "2026-12-14 " + punches[i] + ":00");
+                }
+                App.Click(Daily(Day), "btnSetAttendance");
+                DataTable rows = App.Rows("select s.name,a.condition from attendance a inner join Staff s on s.staff_id=a.staff_id order by s.staff_code");
+                Assert.Equal(new[] { "Early Before Time", "Good Good Time", "Late Late", "Away Absent", "Free Extra" },
+                    rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            });
+        }
+
+        [Fact]
+        public void ALaterSetCompletesAnOpenInRow()
+        {
+            App.Run(app =>
+            {
+                Staff(1, "Ann");
+                Punch(1, "2026-12-14 09:00:00");
+                Form daily = Daily(Day);
+                App.Click(daily, "btnSetAttendance");
+                Assert.Equal(new object[] { "09:00:00", "", "I" }, new[] { Attendance("Ann")["in_time"], Attendance("Ann")["out_time"], Attendance("Ann")["inout"] });
+
+                Punch(1, "2026-12-14 17:30:00");
+                App.Click(daily, "btnSetAttendance");
+                DataRow ann = Attendance("Ann");
+                Assert.Equal(new object[] { "09:00:00", "17:30:00", "08:30:00", "O" }, new[] { ann["in_time"], ann["out_time"], ann["total_time"], ann["inout"] });
+                Assert.Equal(new[] { "U", "U" }, Statuses());
+            });
+        }
+
+        [Fact]
+        public void AutoReadReadsAndSetsAtEachTickUntilStopped()
+        {
+            App.Run(app =>
+            {
+                Staff(1, "Ann");
+                DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "1,2026-12-14 17:00:00,1");
+                Device("1", device.Port);
+                Attendance daily = (Attendance)Daily(Day);
+                daily.timer1.Interval = 100;
+                App.Click(daily, "btnAutoRead");
+                Assert.Equal("Auto Read Stop", App.Get<Button>(daily, "btnAutoRead").Text);
+                App.WaitFor(() => App.Rows("select * from attendance where inout='O'").Rows.Count == 1);
+                App.Click(daily, "btnAutoRead");
+                Assert.False(daily.timer1.Enabled);
+                Assert.Equal("Auto Read Start", App.Get<Button>(daily, "btnAutoRead").Text);
+                Assert.Equal("17:00:00", Attendance("Ann")["out_time"]);
+                Assert.Empty(app.Messages);
+                device.Stop();
+            });
+        }
+
+        [Fact]
+        public void AFailingDeviceStopsAutoReadWithOneError()
+        {
+            App.Run(app =>
+            {
+                Device("9", ClosedPort());
+                Attendance daily = (Attendance)Daily(Day);
+                daily.timer1.Interval = 100;
+                App.Click(daily, "btnAutoRead");
+                App.WaitFor(() => !daily.timer1.Enabled && app.Messages.Count > 0);
+                DateTime end = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "Error: Error connecting to device 9 " }, app.Messages);
+                Assert.Equal("Auto Read Start", App.Get<Button>(daily, "btnAutoRead").Text);
+            });
+        }
+
+        [Fact]
+        public void DeleteRemovesTheDaysAttendanceAndFreesItsPunches()
+        {
+            App.Run(app =>
+            {
+                Staff(1, "Ann");
+                Punch(1, "2026-12-14 09:00:00");
+                Punch(1, "2026-12-14 09:01:00");
+                Punch(1, "2026-12-14 17:00:00");
+                App.Sql("insert into attendance(staff_id,staff_code,dates,inout) values(1,1,'2026-12-15','I')");
+                Form daily = Daily(Day);
+                App.Click(daily, "btnSetAttendance");
+                App.Click(daily, "btnDelete");
+                Assert.Equal(new object[] { new DateTime(2026, 12, 15) }, App.Rows("select dates from attendance").Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new[] { "F", "F", "F" }, Statuses());
+            });
+        }
+
+        static Form Searched(DateTime from, DateTime to, string field = null, string text = null)
+        {
+            Form daily = App.Screen("dailyAttendanceToolStripMenuItem");
+            App.Get<DateTimePicker>(daily, "dtpFrom").Value = from;
+            App.Get<DateTimePicker>(daily, "dtpTo").Value = to;
+            if (field != null)
+            {
+                App.Set(daily, field, text);
+            }
+            App.Click(daily, "btnSearch");
+            return daily;
+        }
+
+        static string[] Names(Form daily)
+        {
+            return ((DataTable)App.Get<DataGridView>(daily, "dgvView").DataSource).Rows.Cast<DataRow>().Select(r => r["name"].ToString()).ToArray();
+        }
+
+        static void TwoStaffAttending()
+        {
+            App.Sql("insert into Shift(shift_name) values('Day')", "insert into Shift(shift_name) values('Night')");
+            Staff(1, "Anna");
+            Staff(2, "Bob", type: "Teacher", department: "Sales", designation: "Manager", mobile: "333", altMobile: "444", shift: "Night");
+            App.Sql("insert into attendance(staff_id,staff_code,dates,in_time,inout) values(1,1,'2026-12-14','09:00:00','I')",
+                "insert into attendance(staff_id,staff_code,dates,in_time,inout) values(2,2,'2026-12-14','09:10:00','I')",
+                "insert into attendance(staff_id,staff_code,dates,in_time,inout) values(1,1,'2026-12-16','09:00:00','I')");
+        }
+
+        [Fact]
+        public void SearchFillsTheGridForTheDateRangeAndClearEmptiesTheFilters()
+        {
+            App.Run(app =>
+            {
+                TwoStaffAttending();
+                Form daily = Searched(Day, Day);
+                Assert.Equal(new[] { "Anna", "Bob" }, Names(daily));
+                Assert.Equal("2", App.Get<Label>(daily, "lbCount").Text);
+
+                App.Set(daily, "txtSName", "Anna");
+                App.Click(daily, "btnSClear");
+                Assert.Equal("", App.Get<TextBox>(daily, "txtSName").Text);
+                Assert.Equal(DateTime.Now.Date, App.Get<DateTimePicker>(daily, "dtpFrom").Value.Date);
+            });
+        }
+
+        [Fact]
+        public void SearchFiltersMatchNameInPartAndTheOthersExactly()
+        {
+            App.Run(app =>
+            {
+                TwoStaffAttending();
+                Assert.Equal(new[] { "Anna", "Anna", "Bob" }, Names(Searched(Day, Day.AddDays(2))).OrderBy(n => n));
+                Assert.Equal(new[] { "Anna" }, Names(Searched(Day, Day, "txtSName", "nn")));
+                Assert.Equal(new[] { "Bob" }, Names(Searched(Day, Day, "txtSStaff", "Teacher")));
+                Assert.Equal(new[] { "Anna" }, Names(Searched(Day, Day, "txtSDepartment", "Accounts")));
+                Assert.Empty(Names(Searched(Day, Day, "txtSDepartment", "Account")));
+                Assert.Equal(new[] { "Bob" }, Names(Searched(Day, Day, "txtSDesignation", "Manager")));
+                Assert.Equal(new[] { "Anna" }, Names(Searched(Day, Day, "txtSMobile", "222")));
+                Assert.Equal(new[] { "Bob" }, Names(Searched(Day, Day, "txtSMobile", "333")));
+                Assert.Equal(new[] { "Bob" }, Names(Searched(Day, Day, "cmbSShift", "Night")));
+            });
+        }
+
+        static readonly string[] Reports =
+        {
+            "dateWiseReportToolStripMenuItem AttendanceDateReport", "typeWiseReportToolStripMenuItem AttendanceTypeReport",
+            "departmentWiseReportToolStripMenuItem AttendanceDepartmentReport", "staffNameWiseReportToolStripMenuItem AttendanceNameWiseReport",
+            "monthlyReportToolStripMenuItem AttendanceMonthlyReport", "monthlyReportWithShiftToolStripMenuItem AttendanceShiftMonthlyReport",
+            "analysisReportToolStripMenuItem AttendanceAnalysisReport"
+        };
+
+        [Fact]
+        public void EachReportShowsItsNameAndTheGridsRows()
+        {
+            App.Run(app =>
+            {
+                TwoStaffAttending();
+                Form daily = Searched(Day, Day);
+                foreach (string[] report in Reports.Select(r => r.Split(' ')))
+                {
+                    ((ToolStripMenuItem)App.Field(daily, report[0])).PerformClick();
+                    Print print = Application.OpenForms.OfType<Print>().Single();
+                    Assert.Equal(report[1], print.crView.Controls.OfType<Label>().Single().Text);
+                    Assert.Equal(2, print.crView.Controls.OfType<DataGridView>().Single().Rows.Count);
+                    print.Dispose();
+                }
+                Assert.Empty(app.Messages);
+            });
+        }
+
+        [Fact]
+        public void ReportsOfAnEmptyGridAskForASearch()
+        {
+            App.Run(app =>
+            {
+                Form daily = App.Screen("dailyAttendanceToolStripMenuItem");
+                foreach (string[] report in Reports.Select(r => r.Split(' ')))
+                {
+                    ((ToolStripMenuItem)App.Field(daily, report[0])).PerformClick();
+                }
+                Assert.Equal(Enumerable.Repeat("Warning: Please search data.", 7), app.Messages);
+                Assert.Empty(Application.OpenForms.OfType<Print>());
+            });
+        }
+
+        [Fact]
+        public void ExportWritesTheGridToACsvFile()
+        {
+            App.Run(app =>
+            {
+                TwoStaffAttending();
+                Form daily = Searched(Day, Day);
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                app.Dialog = dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                };
+                ((ToolStripMenuItem)App.Field(daily, "exportDataToolStripMenuItem")).PerformClick();
+                string[] lines = File.ReadAllLines(file);
+                Assert.Equal("att_id,staff_id,name,staff_code,dates,staff_time,in_time,out_time,total_time,status,condition,department,designation,staff_type,shift", lines[0]);
+                Assert.Equal(3, lines.Length);
+                Assert.StartsWith("\"1\",\"1\",\"Anna\",\"1\",", lines[1]);
+            });
+        }
+    }
+}

@@ -57,7 +57,8 @@ namespace GalmeRel.Tests
                 else if (form.Modal && Dialog != null)
                 {
                     answered.Add(form);
-                    Dialog(form);
+                    // Worked outside this tick, so that the timer goes on answering the boxes it opens.
+                    form.BeginInvoke(Dialog, form);
                 }
             }
         }
@@ -128,7 +129,7 @@ namespace GalmeRel.Tests
             MainForm main = Application.OpenForms.OfType<MainForm>().FirstOrDefault() ?? new MainForm();
             main.Show();
             main.MainMenuStrip.Items[menuItem].PerformClick();
-            return (Form)main.Controls.Find("pnlScreen", true)[0].Controls[0];
+            return main.Controls.Find("pnlScreen", true)[0].Controls.OfType<Form>().FirstOrDefault();
         }
 
         public static T Get<T>(Control form, string name) where T : Control

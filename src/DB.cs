@@ -536,10 +536,7 @@ namespace GalmeRel
                     DataCommandUpdate("update software_setting set version='" + ver + "'");
                     dtSettings = DB.DataFetch("Select * from software_setting");
                 }
-            
-                // From here on the version comes from the database, not the executable. This needs
-                // at least one settings row and an existing version column, otherwise it throws.
-                ver = dtSettings.Rows[0]["version"].ToString();
+
             // Version 2.3
                 if (ver == "2.3")
                 {
@@ -563,7 +560,7 @@ namespace GalmeRel
             // The backup file name carries a timestamp down to the second, so repeated backups
             // never overwrite one another. Quotes in the folder path are doubled before being
             // placed in the SQL text.
-            DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath.ToString()+ "\\Database\\IDCard.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
+            DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath.ToString()+ "\\Database\\My_Software.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
 
             Con_Close();
             // This message is shown even if the BACKUP command failed, because DataCommandQuery

@@ -513,7 +513,7 @@ namespace GalmeRel
                     DataCommandUpdate("ALTER TABLE Staff ADD sun VARCHAR(10);");
                     DataCommandUpdate("Create table attendance(att_id  INT IDENTITY  PRIMARY KEY,staff_id INTEGER,staff_code INTEGER,dates datetime,staff_time varchar(10)," +
                         "in_time varchar(10),out_time varchar(10),total_time varchar(10),status varchar(10),condition varchar(20),inout varchar(1),sms varchar(1));");
-                    DataCommandUpdate("Create table attendance_log(att_log_id  INT IDENTITY  PRIMARY KEY,device_no INTEGER,staff_code varchar(10),dates DateTime,inout_mode INTEGER,work_mode INTEGER,verify INTEGER,Status varchar(1));");
+                    DataCommandUpdate("Create table attendance_log(att_log_id  INT IDENTITY  PRIMARY KEY,device_no INTEGER,staff_code varchar(10),dates DateTime,inout_mode INTEGER,work_mode INTEGER,verify INTEGER,att_status varchar(1));");
                     DataCommandUpdate("Create table software_setting(setting_id  INT IDENTITY  PRIMARY KEY,late_minute INTEGER,absent_minute INTEGER,before_minute INTEGER,read_new_log varchar(5),msg_send varchar(5),extra_time varchar(5));");
 
                     // Settings are read again after the CREATE so the default row is inserted only

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -176,6 +178,18 @@ namespace GalmeRel.Tests
                 Thread.Sleep(20);
             }
             Assert.True(done());
+        }
+
+        /// <summary>
+        /// A port on 127.0.0.1 where nothing listens.
+        /// </summary>
+        public static int ClosedPort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Device;
 using Xunit;
@@ -30,15 +28,6 @@ namespace GalmeRel.Tests
         static void Device(string no, int port, string status = "Active")
         {
             App.Sql("insert into Device(device_no,port,ip_address,status,device_type) values('" + no + "','" + port + "','127.0.0.1','" + status + "','Device ZK')");
-        }
-
-        static int ClosedPort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         static Form Daily(DateTime day)
@@ -81,7 +70,7 @@ namespace GalmeRel.Tests
             App.Run(app =>
             {
                 DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "1,2026-12-14 18:00:00,1");
-                Device("9", ClosedPort());
+                Device("9", App.ClosedPort());
                 Device("1", device.Port);
                 Device("2", device.Port, "InActive");
                 Punch(1, "2026-12-14 09:00:00");
@@ -182,7 +171,7 @@ namespace GalmeRel.Tests
         {
             App.Run(app =>
             {
-                Device("9", ClosedPort());
+                Device("9", App.ClosedPort());
                 Attendance daily = (Attendance)Daily(Day);
                 daily.timer1.Interval = 100;
                 App.Click(daily, "btnAutoRead");

@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Device;
@@ -26,15 +24,6 @@ namespace GalmeRel.Tests
             grid.CurrentCell = grid.Rows[row].Cells["device_no"];
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row) });
-        }
-
-        static int ClosedPort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         [Fact]
@@ -138,7 +127,7 @@ namespace GalmeRel.Tests
                 Assert.Equal(new[] { "Error: Please Enter Device No", "Error: Please Enter Device Port", "Error: Please Enter IP Address" }, app.Messages);
 
                 app.Messages.Clear();
-                Form wrong = Setup(port: ClosedPort().ToString());
+                Form wrong = Setup(port: App.ClosedPort().ToString());
                 App.Click(wrong, "btnGetData");
                 App.Click(wrong, "btnTime");
                 Assert.Equal(new[] { "Message: Please connect device", "Message: Please connect device" }, app.Messages);

@@ -202,6 +202,11 @@ namespace GalmeRel
 
         private void dgvView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header has no row to load.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // deviceid is written before the text fields, so a later Save or Delete targets this
             // row. If parsing fails, the id is left at 0.
             int.TryParse(this.dgvView.CurrentRow.Cells["device_id"].Value.ToString(), out this.deviceid);
@@ -219,10 +224,10 @@ namespace GalmeRel
             // Any device type other than "Device ZK", including an empty selection, is sent to the
             // library as type 2.
             int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
-            // int.Parse throws on an empty device number or port, and nothing on this button
-            // validates them first. A return value of 0 from ConnectTCP counts as a successful
-            // connection.
-            if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(this.txtDeviceNo.Text), this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text),0, DT) == 0)
+            // A device number or port that is empty or not a number counts as no connection. A
+            // return value of 0 from ConnectTCP counts as a successful connection.
+            int no, port;
+            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, DT) == 0)
             {
                 DataTable LogList = new DataTable();
                 MantraBioTimeDLL.MantraBioTime.ReadAllLogData(DT,ref LogList);
@@ -240,7 +245,8 @@ namespace GalmeRel
         {
 
             int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
-            if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(this.txtDeviceNo.Text), this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text),0, DT) == 0)
+            int no, port;
+            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, DT) == 0)
             {
                 string dvtime = "";
                 MantraBioTimeDLL.MantraBioTime.GetDeviceTime(DT, ref dvtime);
@@ -339,12 +345,15 @@ namespace GalmeRel
                 return;
             };
             int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
-            // Success is reported only by setting the label. A failed connection shows no message,
-            // and the label keeps its previous text.
+            // The result is reported by setting the label, on success and on failure alike.
             if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(this.txtDeviceNo.Text), this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text),0, DT) == 0)
             {
                 this.lblState.Text = "Connect Successfully";
                 MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), DT);
+            }
+            else
+            {
+                this.lblState.Text = "Not Connected";
             }
         }
 
@@ -364,7 +373,8 @@ namespace GalmeRel
         {
             // Like the other device buttons, this opens its own connection to the device in the
             // fields and closes it again.
-            DConnected = log.Connect(this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text), int.Parse(this.txtDeviceNo.Text));
+            int no, port;
+            DConnected = int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && log.Connect(this.txtIPAddress.Text, port, no);
             if(DConnected)
             {
                 var res =log.DeleteAdmin();

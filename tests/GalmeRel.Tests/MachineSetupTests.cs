@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Device;
@@ -127,10 +128,13 @@ namespace GalmeRel.Tests
                 Assert.Equal(new[] { "Error: Please Enter Device No", "Error: Please Enter Device Port", "Error: Please Enter IP Address" }, app.Messages);
 
                 app.Messages.Clear();
-                Form wrong = Setup(port: App.ClosedPort().ToString());
-                App.Click(wrong, "btnGetData");
-                App.Click(wrong, "btnTime");
-                Assert.Equal(new[] { "Message: Please connect device", "Message: Please connect device" }, app.Messages);
+                foreach (string[] noAndPort in new[] { new[] { "1", App.ClosedPort().ToString() }, new[] { "", "4370" }, new[] { "1", "" } })
+                {
+                    Form wrong = Setup(no: noAndPort[0], port: noAndPort[1]);
+                    App.Click(wrong, "btnGetData");
+                    App.Click(wrong, "btnTime");
+                }
+                Assert.Equal(Enumerable.Repeat("Message: Please connect device", 6), app.Messages);
             });
         }
 

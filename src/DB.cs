@@ -161,19 +161,21 @@ namespace GalmeRel
         }
 
         /// <summary>
-        /// Unlike DataCommandUpdate, this reports errors to the user. It allows 60 seconds instead
-        /// of the 30-second default and does not open the connection.
+        /// Unlike DataCommandUpdate, this reports errors to the user and returns false after one.
+        /// It allows 60 seconds instead of the 30-second default and does not open the connection.
         /// </summary>
-        public static void DataCommandQuery(string query)
+        public static bool DataCommandQuery(string query)
         {
             try
             {
                 SqlCommand sq = new SqlCommand(query, con);
                 sq.CommandTimeout = 60;
                 sq.ExecuteNonQuery();
+                return true;
             } catch (SqlException er)
             {
                 Errorbox("Error E1 \n"+er.Message);
+                return false;
             }
         }
         public static bool DataCommand(string query, Bitmap image = null, Bitmap image2 = null, Bitmap image3 = null, bool isImage = false)
@@ -467,8 +469,8 @@ namespace GalmeRel
             {
                 foreach (object fieldValue in row.ItemArray)
                 {
-                    //Add the Data rows.
-                    fileContent.Append("\"" + fieldValue.ToString() + "\",");
+                    //Add the Data rows, a quote inside a value doubled.
+                    fileContent.Append("\"" + fieldValue.ToString().Replace("\"", "\"\"") + "\",");
                 }
 
                 //Add new line.
@@ -560,12 +562,15 @@ namespace GalmeRel
             // The backup file name carries a timestamp down to the second, so repeated backups
             // never overwrite one another. Quotes in the folder path are doubled before being
             // placed in the SQL text.
-            DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath.ToString()+ "\\Database\\My_Software.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
+            bool done = DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath.ToString()+ "\\Database\\My_Software.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
 
             Con_Close();
-            // This message is shown even if the BACKUP command failed, because DataCommandQuery
-            // only reports the error.
-            Messagebox("BackUp Successfully.");
+            // A failed BACKUP command has already shown its error, so success is shown only after
+            // one that ran.
+            if (done)
+            {
+                Messagebox("BackUp Successfully.");
+            }
         }
         /// <summary>
         /// Copies the file into a folder the user picks and overwrites any file with the same name
@@ -574,9 +579,9 @@ namespace GalmeRel
         public static void Backup()
         {
 
-            string sourcePath = "IDCard.accdb";
-            string sorcFile = startupPath + "\\IDCard.accdb";
-            // Timestamp format gives a name such as IDCard_05-03-2024_14-30-00.accdb.
+            string sourcePath = "My_Software.mdf";
+            string sorcFile = startupPath + "\\Database\\My_Software.mdf";
+            // Timestamp format gives a name such as My_Software_05-03-2024_14-30-00.mdf.
             string newFilename = Path.GetFileNameWithoutExtension(sourcePath) +"_" + DateTime.Now.ToString("dd-MM-yyyy_HH-mm-ss");
             string fileName = newFilename + Path.GetExtension(sourcePath);
 

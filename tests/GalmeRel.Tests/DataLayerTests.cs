@@ -43,22 +43,26 @@ namespace GalmeRel.Tests
                 App.Sql("delete from Device");
                 File.Copy(backup, Path.Combine(Application.StartupPath, "Database", "My_Software.mdf"), true);
                 Assert.Equal("7", App.Rows("select device_no from Device").Rows[0][0]);
+
+                app.Messages.Clear();
+                DB.backUpPath = Path.Combine(DB.backUpPath, "missing");
+                DB.BackupSQL();
+                Assert.StartsWith("Error: Error E1", Assert.Single(app.Messages));
             });
         }
 
         [Fact]
-        public void BackupCopiesTheFileIntoTheChosenFolderAndKeepsIt()
+        public void BackupCopiesTheAttachedDatabaseIntoTheChosenFolderAndKeepsIt()
         {
             App.Run(app =>
             {
-                DB.startupPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-                File.WriteAllText(Path.Combine(DB.startupPath, "IDCard.accdb"), "records");
-                string folder = Directory.CreateDirectory(Path.Combine(DB.startupPath, "backups")).FullName;
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
                 object settings = typeof(DB).Assembly.GetType("GalmeRel.Properties.Settings").GetProperty("Default").GetValue(null);
                 settings.GetType().GetProperty("backup").SetValue(settings, folder);
                 app.Dialog = dialog => dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 DB.Backup();
-                Assert.Equal("records", File.ReadAllText(Assert.Single(Directory.GetFiles(folder, "IDCard_*.accdb"))));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Application.StartupPath, "Database", "My_Software.mdf")),
+                    File.ReadAllBytes(Assert.Single(Directory.GetFiles(folder, "My_Software_*.mdf"))));
                 Assert.Equal(new[] { ": successful Backup! " }, app.Messages);
                 Assert.Equal(folder, settings.GetType().GetProperty("backup").GetValue(settings));
             });

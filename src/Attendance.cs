@@ -385,6 +385,8 @@ namespace GalmeRel
                             dv = dt.DefaultView;
                             dv.RowFilter = "staff_code='" + dr["staff_code"].ToString() + "'";
                             staff_time = dr["staff_time"].ToString();
+                            // The open row takes the first pair; each later pair gets a row of its own.
+                            string attId = dr["att_id"].ToString();
 
                             foreach (DataRow dr1 in dv.ToTable().Rows)
                             {
@@ -399,7 +401,11 @@ namespace GalmeRel
 
                                 if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                                 {
-                                    updateTimeintAttendacne(staff_time, inTime, outTime, "O", dr["att_id"].ToString());
+                                    if (attId == "")
+                                        SetTimeintAttendacne(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "O");
+                                    else
+                                        updateTimeintAttendacne(staff_time, inTime, outTime, "O", attId);
+                                    attId = "";
                                     inTime = "";
                                     outTime = "";
                                     staff_time = "";
@@ -407,56 +413,62 @@ namespace GalmeRel
                             }
                             if (!string.IsNullOrEmpty(inTime))
                             {
-                                updateTimeintAttendacne(staff_time, inTime, outTime, "I", dr["att_id"].ToString());
+                                if (attId == "")
+                                    SetTimeintAttendacne(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "I");
+                                else
+                                    updateTimeintAttendacne(staff_time, inTime, outTime, "I", attId);
                             }
 
                         }
                     }
-                    else
+                    //Insert for staff without an open row: on the day's first run, every staff member
+                    DataTable dtstaff = DB.DataFetch("Select * from Staff order by staff_code");
+                    foreach (DataRow srow in dtstaff.Rows)
                     {
-                        //Insert All Staff Absent
-                        DataTable dtstaff = DB.DataFetch("Select * from Staff order by staff_code");
-                        foreach (DataRow srow in dtstaff.Rows)
+                        inTime = "";
+                        outTime = "";
+                        staff_time = "";
+                        dv = dt.DefaultView;
+                        dv.RowFilter = "staff_code='" + srow["staff_code"].ToString() + "'";
+
+                        // The weekday column lookup here works the same way as in
+                        // SetAttendanceNew.
+                        staff_time = srow[dtpDate.Value.ToString("ddd")].ToString();
+
+                        // After the first run, staff with an open row were done above and staff
+                        // without a new punch keep the rows they have.
+                        if (dtaread.Rows.Count > 0 && (dv.Count == 0 || dtaread.Select("staff_code='" + srow["staff_code"].ToString() + "'").Length > 0))
                         {
-                            inTime = "";
-                            outTime = "";
-                            staff_time = "";
-                            dv = dt.DefaultView;
-                            dv.RowFilter = "staff_code='" + srow["staff_code"].ToString() + "'";
+                            continue;
+                        }
+                        if (dv.Count == 0)
+                        {
+                            SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
+                        }
+                        else
+                        {
+                            foreach (DataRow dr in dv.ToTable().Rows)
+                            {
+                                if (string.IsNullOrEmpty(inTime))
+                                {
+                                    inTime = Convert.ToDateTime(dr["dates"].ToString()).ToString("HH:mm:ss");
+                                }
+                                else
+                                {
+                                    outTime = Convert.ToDateTime(dr["dates"].ToString()).ToString("HH:mm:ss");
+                                }
 
-                            // The weekday column lookup here works the same way as in
-                            // SetAttendanceNew.
-                            staff_time = srow[dtpDate.Value.ToString("ddd")].ToString();
-
-                            if (dv.Count == 0)
+                                if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
+                                {
+                                    SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "O");
+                                    inTime = "";
+                                    outTime = "";
+                                    staff_time = "";
+                                }
+                            }
+                            if (!string.IsNullOrEmpty(inTime))
                             {
                                 SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
-                            }
-                            else
-                            {
-                                foreach (DataRow dr in dv.ToTable().Rows)
-                                {
-                                    if (string.IsNullOrEmpty(inTime))
-                                    {
-                                        inTime = Convert.ToDateTime(dr["dates"].ToString()).ToString("HH:mm:ss");
-                                    }
-                                    else
-                                    {
-                                        outTime = Convert.ToDateTime(dr["dates"].ToString()).ToString("HH:mm:ss");
-                                    }
-
-                                    if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
-                                    {
-                                        SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "O");
-                                        inTime = "";
-                                        outTime = "";
-                                        staff_time = "";
-                                    }
-                                }
-                                if (!string.IsNullOrEmpty(inTime))
-                                {
-                                    SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
-                                }
                             }
                         }
                     }
@@ -467,6 +479,11 @@ namespace GalmeRel
             }
             catch (Exception ex)
             {
+                // As with a failing device, a failure stops auto read, so its error is shown once.
+                if (autoread)
+                {
+                    StopAutoReadingTimer();
+                }
                 DB.Errorbox("Error: " + ex.Message);
             }
             finally
@@ -480,8 +497,9 @@ namespace GalmeRel
         /// <summary>
         /// Turns the day's 'F' punches into attendance rows in order: reject duplicates, pair in
         /// and out times, then mark the punches 'U'. The connection is opened and closed here.
+        /// Returns false after a failure, which leaves the day's remaining punches 'F'.
         /// </summary>
-        public void SetAttendanceNew()
+        public bool SetAttendanceNew()
         {
             try
             {
@@ -525,9 +543,9 @@ namespace GalmeRel
                 dt = DB.DataFetch(punchQuery);
 
                 DataTable existingAttendance = DB.DataFetch($"SELECT * FROM attendance WHERE CONVERT(DATE, dates) = '{dtpDate.Value:yyyy-MM-dd}' AND inout = 'I' ORDER BY staff_code");
-                // If any attendance row for the day is still an open 'I' record, the punches
-                // update those rows. Otherwise a fresh row is inserted for every staff member. The
-                // two branches never run together in one call.
+                // If any attendance row for the day is still an open 'I' record, the punches of its
+                // staff member complete that row. The punches of every other staff member then get
+                // rows of their own; on the day's first run that is every staff member.
                 if (existingAttendance.Rows.Count > 0)
                 {
                     // For each record already marked as In (I) in attendance:
@@ -537,6 +555,8 @@ namespace GalmeRel
                         string staff_time = dr["staff_time"].ToString();
                         string inTime = dr["in_time"].ToString(); // existing in time (if any)
                         string outTime = "";
+                        // The open row takes the first pair; each later pair gets a row of its own.
+                        string attId = dr["att_id"].ToString();
 
                         // Filter the punch logs by the current staff_code using DataTable.Select.
                         DataRow[] logs = dt.Select("staff_code = '" + staffCode + "'");
@@ -561,9 +581,11 @@ namespace GalmeRel
                             // If both In and Out times are available, process the attendance and reset.
                             if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                             {
-                                // Every completed pair goes to the same att_id, so with several
-                                // pairs the last one written is what stays on that row.
-                                updateTimeintAttendacne(staff_time, inTime, outTime, "O", dr["att_id"].ToString());
+                                if (attId == "")
+                                    SetTimeintAttendacne(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
+                                else
+                                    updateTimeintAttendacne(staff_time, inTime, outTime, "O", attId);
+                                attId = "";
                                 inTime = "";
                                 outTime = "";
                                 // After a pair is written the day's staff_time is blanked, so any
@@ -575,64 +597,72 @@ namespace GalmeRel
                         // later run can finish the pair.
                         if (!string.IsNullOrEmpty(inTime))
                         {
-                            updateTimeintAttendacne(staff_time, inTime, outTime, "I", dr["att_id"].ToString());
+                            if (attId == "")
+                                SetTimeintAttendacne(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                            else
+                                updateTimeintAttendacne(staff_time, inTime, outTime, "I", attId);
                         }
                     }
                 }
-                else
+                // Process each staff record without an open row individually.
+                DataTable staffTable = DB.DataFetch("SELECT * FROM Staff ORDER BY staff_code");
+                foreach (DataRow srow in staffTable.Rows)
                 {
-                    // If there is no existing attendance, process each staff record individually.
-                    DataTable staffTable = DB.DataFetch("SELECT * FROM Staff ORDER BY staff_code");
-                    foreach (DataRow srow in staffTable.Rows)
-                    {
-                        string staffCode = srow["staff_code"].ToString();
-                        // staff_time comes from the Staff column named after the selected date's
-                        // abbreviated weekday in the current culture (for example "Mon"). The
-                        // Staff table has to hold one column per abbreviation.
-                        string staff_time = srow[dtpDate.Value.ToString("ddd")].ToString();
-                        string inTime = "";
-                        string outTime = "";
+                    string staffCode = srow["staff_code"].ToString();
+                    // staff_time comes from the Staff column named after the selected date's
+                    // abbreviated weekday in the current culture (for example "Mon"). The
+                    // Staff table has to hold one column per abbreviation.
+                    string staff_time = srow[dtpDate.Value.ToString("ddd")].ToString();
+                    string inTime = "";
+                    string outTime = "";
 
-                        DataRow[] logs = dt.Select("staff_code = '" + staffCode + "'");
-                        if (logs.Length == 0)
+                    DataRow[] logs = dt.Select("staff_code = '" + staffCode + "'");
+                    // After the first run, staff with an open row were done above and staff
+                    // without a new punch keep the rows they have.
+                    if (existingAttendance.Rows.Count > 0 && (logs.Length == 0 || existingAttendance.Select("staff_code = '" + staffCode + "'").Length > 0))
+                    {
+                        continue;
+                    }
+                    if (logs.Length == 0)
+                    {
+                        // No punch logs for this staff.
+                        SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                    }
+                    else
+                    {
+                        foreach (DataRow row in logs)
                         {
-                            // No punch logs for this staff.
-                            SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                            DateTime punchTime = Convert.ToDateTime(row["dates"]);
+                            if (string.IsNullOrEmpty(inTime))
+                            {
+                                inTime = punchTime.ToString("HH:mm:ss");
+                            }
+                            else
+                            {
+                                outTime = punchTime.ToString("HH:mm:ss");
+                            }
+                            if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
+                            {
+                                SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
+                                inTime = "";
+                                outTime = "";
+                                staff_time = "";
+                            }
                         }
-                        else
+                        if (!string.IsNullOrEmpty(inTime))
                         {
-                            foreach (DataRow row in logs)
-                            {
-                                DateTime punchTime = Convert.ToDateTime(row["dates"]);
-                                if (string.IsNullOrEmpty(inTime))
-                                {
-                                    inTime = punchTime.ToString("HH:mm:ss");
-                                }
-                                else
-                                {
-                                    outTime = punchTime.ToString("HH:mm:ss");
-                                }
-                                if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
-                                {
-                                    SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
-                                    inTime = "";
-                                    outTime = "";
-                                    staff_time = "";
-                                }
-                            }
-                            if (!string.IsNullOrEmpty(inTime))
-                            {
-                                SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
-                            }
+                            SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
                         }
                     }
                 }
                 // Step 4: Mark all the punch logs for the day as updated.
                 DB.DataCommand($"UPDATE attendance_log SET att_status = 'U' WHERE CONVERT(DATE, dates) = '{dtpDate.Value:yyyy-MM-dd}' AND att_status = 'F'");
+                return true;
             }
             catch (Exception ex)
             {
                 DB.Errorbox("Error: " + ex.Message);
+                return false;
             }
             finally
             {
@@ -719,6 +749,8 @@ namespace GalmeRel
             }
             catch
             {
+                // The caller shows the error and leaves the day's punches 'F' for another run.
+                throw;
             }
         }
 
@@ -750,18 +782,16 @@ namespace GalmeRel
                         diff = diff.Subtract(TimeSpan.Parse(stafftime));
 
                         double diffminute = diff.TotalMinutes;
-                        // These thresholds are the fixed numbers 5, 10 and 30 rather than the
-                        // before, late and absent values from settings. A diff from 5 up to just
-                        // under 10 counts as Good Time.
-                        if (diffminute < 5)
+                        // The thresholds from settings, as for a new row.
+                        if (diffminute < before)
                         {
                             condition = "Before Time";
                         }
-                        else if (diffminute >= 10 && diffminute <= 30)
+                        else if (diffminute >= late && diffminute <= absent)
                         {
                             condition = "Late";
                         }
-                        else if (diffminute > 30)
+                        else if (diffminute > absent)
                         {
                             condition = "Absent";
                         }
@@ -771,13 +801,14 @@ namespace GalmeRel
                         }
                     }
                 }
-                condition += "ST5 ";
-                // Only in, out, total and inout are written here. The row is picked by att_id,
-                // which is placed in the SQL unquoted.
-                DB.DataCommand("Update Attendance Set in_time='" + SqlText(intime) + "',out_time='" + SqlText(outtime) + "',total_time='" + SqlText(totaltime) + "',inout='" + SqlText(status) + "' where att_id=" + attid);
+                // A row with an in time is present, whatever it held before (an absent row, for
+                // example). The row is picked by att_id, which is placed in the SQL unquoted.
+                DB.DataCommand("Update Attendance Set in_time='" + SqlText(intime) + "',out_time='" + SqlText(outtime) + "',total_time='" + SqlText(totaltime) + "',status='Present',condition='" + SqlText(condition) + "',inout='" + SqlText(status) + "' where att_id=" + attid);
             }
             catch
             {
+                // The caller shows the error and leaves the day's punches 'F' for another run.
+                throw;
             }
         }
 
@@ -865,6 +896,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -889,6 +921,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -927,8 +960,10 @@ namespace GalmeRel
 
         private void btnSetAttendance_Click(object sender, EventArgs e)
         {
-            SetAttendanceNew();
-            DB.Messagebox("Attendance read successfully");
+            if (SetAttendanceNew())
+            {
+                DB.Messagebox("Attendance read successfully");
+            }
         }
 
         private void dtpDate_Leave(object sender, EventArgs e)
@@ -991,6 +1026,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -1013,6 +1049,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -1035,6 +1072,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -1057,6 +1095,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -1079,6 +1118,7 @@ namespace GalmeRel
             if (dgvView.Rows.Count == 0)
             {
                 MessageBox.Show("Please search data.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.Cursor = Cursors.Default;
             }
             else
             {

@@ -108,19 +108,21 @@ namespace GalmeRel.Tests
         {
             App.Run(app =>
             {
-                App.Sql("update software_setting set before_minute=5,late_minute=10,absent_minute=30");
+                App.Sql("update software_setting set before_minute=3,late_minute=8,absent_minute=20");
                 DB.dtSettings = App.Rows("select * from software_setting");
-                string[] names = { "Early", "Good", "Late", "Away", "Free", "Off" };
-                string[] times = { "09:00", "09:00", "09:00", "09:00", "", "00:00" };
-                string[] punches = { "09:03", "09:07", "09:12", "09:45", "09:00", "09:00" };
+                string[] names = { "Early", "Good", "Late", "Away", "Free", "Off", "Open" };
+                string[] times = { "09:00", "09:00", "09:00", "09:00", "", "00:00", "09:00" };
+                string[] punches = { "09:02", "09:05", "09:12", "09:25", "09:00", "09:00", "09:09" };
                 for (int i = 0; i < names.Length; i++)
                 {
                     Staff(i + 1, names[i], times[i]);
                     Punch(i + 1, "2026-12-14 " + punches[i] + ":00");
                 }
+                // Open's absent row is completed by the update, with the same thresholds.
+                App.Sql("insert into attendance(staff_id,staff_code,dates,staff_time,in_time,status,condition,inout) values(7,7,'2026-12-14','09:00','','Absent','Absent','I')");
                 App.Click(Daily(Day), "btnSetAttendance");
                 DataTable rows = App.Rows("select s.name,a.condition from attendance a inner join Staff s on s.staff_id=a.staff_id order by s.staff_code");
-                Assert.Equal(new[] { "Early Before Time", "Good Good Time", "Late Late", "Away Absent", "Free Extra" },
+                Assert.Equal(new[] { "Early Before Time", "Good Good Time", "Late Late", "Away Absent", "Free Extra", "Open Late" },
                     rows.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
             });
         }
@@ -141,6 +143,73 @@ namespace GalmeRel.Tests
                 DataRow ann = Attendance("Ann");
                 Assert.Equal(new object[] { "09:00:00", "17:30:00", "08:30:00", "O" }, new[] { ann["in_time"], ann["out_time"], ann["total_time"], ann["inout"] });
                 Assert.Equal(new[] { "U", "U" }, Statuses());
+            });
+        }
+
+        /// <summary>
+        /// A day already set once: Ann has an open absent row, Bob a closed row, Eve (no schedule) an open row, Cid and Dan
+        /// none; new punches come for Ann (two pairs), Bob (a pair), Eve and Cid (one each).
+        /// </summary>
+        internal static void SetOnceWithNewPunches()
+        {
+            Staff(1, "Ann");
+            Staff(2, "Bob");
+            Staff(3, "Cid");
+            Staff(4, "Dan");
+            Staff(5, "Eve", "");
+            App.Sql("insert into attendance(staff_id,staff_code,dates,staff_time,in_time,out_time,total_time,status,condition,sms,inout) values(1,1,'2026-12-14','09:00','','','','Absent','Absent','F','I')",
+                "insert into attendance(staff_id,staff_code,dates,staff_time,in_time,out_time,total_time,status,condition,sms,inout) values(2,2,'2026-12-14','09:00','08:00:00','12:00:00','04:00:00','Present','Before Time','F','O')",
+                "insert into attendance(staff_id,staff_code,dates,staff_time,in_time,out_time,total_time,status,condition,sms,inout) values(5,5,'2026-12-14','','09:00:00','','','Present','Extra','F','I')");
+            foreach (string punch in new[] { "1 09:03", "1 12:00", "1 13:00", "1 17:00", "2 13:00", "2 17:00", "3 09:12", "5 17:00" })
+            {
+                Punch(int.Parse(punch.Split(' ')[0]), "2026-12-14 " + punch.Split(' ')[1] + ":00");
+            }
+        }
+
+        /// <summary>
+        /// Ann's open row takes her first pair and her second gets a row of its own; Eve's row is completed; Bob and Cid
+        /// get new rows.
+        /// </summary>
+        internal static readonly string[] RowsAfterTheLaterSet =
+        {
+            "1 09:03:00 12:00:00 02:57:00 Present Before Time O", "2 08:00:00 12:00:00 04:00:00 Present Before Time O",
+            "5 09:00:00 17:00:00 08:00:00 Present Extra O", "1 13:00:00 17:00:00 04:00:00 Present Extra O", "2 13:00:00 17:00:00 04:00:00 Present Absent O", "3 09:12:00   Present Late I"
+        };
+
+        internal static string[] AttendanceRows()
+        {
+            return App.Rows("select staff_code,in_time,out_time,total_time,status,condition,inout from attendance order by att_id").Rows.Cast<DataRow>()
+                .Select(r => string.Join(" ", r.ItemArray)).ToArray();
+        }
+
+        [Fact]
+        public void ALaterSetAndAutoReadGiveEachPairARowAndTakeInStaffWithoutAnOpenRow()
+        {
+            foreach (bool autoRead in new[] { false, true })
+            {
+                App.Run(app =>
+                {
+                    SetOnceWithNewPunches();
+                    Attendance daily = (Attendance)Daily(Day);
+                    daily.timer1.Interval = 100;
+                    App.Click(daily, autoRead ? "btnAutoRead" : "btnSetAttendance");
+                    App.WaitFor(() => Statuses().All(s => s == "U"));
+                    daily.timer1.Stop();
+                    Assert.Equal(RowsAfterTheLaterSet, AttendanceRows());
+                });
+            }
+        }
+
+        [Fact]
+        public void ASetThatFailsShowsItsErrorAndLeavesThePunchesF()
+        {
+            App.Run(app =>
+            {
+                Staff(1, "Ann", "9 am");
+                Punch(1, "2026-12-14 09:00:00");
+                App.Click(Daily(Day), "btnSetAttendance");
+                Assert.StartsWith("Error: ", Assert.Single(app.Messages));
+                Assert.Equal(new[] { "F" }, Statuses());
             });
         }
 
@@ -167,23 +236,36 @@ namespace GalmeRel.Tests
         }
 
         [Fact]
-        public void AFailingDeviceStopsAutoReadWithOneError()
+        public void AFailingDeviceOrSetStopsAutoReadWithOneError()
         {
-            App.Run(app =>
+            foreach (bool failingDevice in new[] { true, false })
             {
-                Device("9", App.ClosedPort());
-                Attendance daily = (Attendance)Daily(Day);
-                daily.timer1.Interval = 100;
-                App.Click(daily, "btnAutoRead");
-                App.WaitFor(() => !daily.timer1.Enabled && app.Messages.Count > 0);
-                DateTime end = DateTime.Now.AddSeconds(1);
-                while (DateTime.Now < end)
+                App.Run(app =>
                 {
-                    Application.DoEvents();
-                }
-                Assert.Equal(new[] { "Error: Error connecting to device 9 " }, app.Messages);
-                Assert.Equal("Auto Read Start", App.Get<Button>(daily, "btnAutoRead").Text);
-            });
+                    if (failingDevice)
+                    {
+                        Device("9", App.ClosedPort());
+                    }
+                    else
+                    {
+                        Staff(1, "Ann");
+                        App.Sql("insert into attendance(staff_id,staff_code,dates,staff_time,in_time,inout) values(1,1,'2026-12-14','9 am','','I')");
+                        Punch(1, "2026-12-14 09:00:00");
+                    }
+                    Attendance daily = (Attendance)Daily(Day);
+                    daily.timer1.Interval = 100;
+                    App.Click(daily, "btnAutoRead");
+                    App.WaitFor(() => !daily.timer1.Enabled && app.Messages.Count > 0);
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    while (DateTime.Now < end)
+                    {
+                        Application.DoEvents();
+                    }
+                    Assert.StartsWith(failingDevice ? "Error: Error connecting to device 9 " : "Error: ", Assert.Single(app.Messages));
+                    Assert.Equal("Auto Read Start", App.Get<Button>(daily, "btnAutoRead").Text);
+                    Assert.All(Statuses(), status => Assert.Equal("F", status));
+                });
+            }
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -54,12 +55,15 @@ namespace GalmeRel
 
 					int totalNewRecords = 0; // Counter for new records
 
-					// Existing log rows for the range are loaded once and used below to skip
-					// punches already stored.
-					DataTable attendanceData = DB.DataFetch("SELECT * FROM attendance_log WHERE dates BETWEEN '" + dtFromDate.Date + "' AND '" + dtToDate.Date + "'");
+					// Existing log rows for the range, its last day to 23:59:59, are loaded once and
+					// used below to skip punches already stored.
+					DataTable attendanceData = DB.DataFetch("SELECT * FROM attendance_log WHERE dates BETWEEN '" + dtFromDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + dtToDate.ToString("yyyy-MM-dd 23:59:59") + "'");
+					// Each device walks the range from the same start date.
+					DateTime startDate = dtFromDate;
 
 					for (int i = 0; i < deviceTable.Rows.Count; i++)
 					{
+						dtFromDate = startDate;
 						bool success = false;
 						string test = "";
 						string device_no = deviceTable.Rows[i]["device_no"].ToString();
@@ -76,16 +80,20 @@ namespace GalmeRel
 							if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), deviceTable.Rows[i]["ip_address"].ToString(), int.Parse(deviceTable.Rows[i]["port"].ToString()), 0, dbdevice) == 0)
 							{
 								// Fetch logs
-								MantraBioTimeDLL.MantraBioTime.ReadAllLogData(dbdevice, ref lt);
-								MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), dbdevice);
+								try
+								{
+									MantraBioTimeDLL.MantraBioTime.ReadAllLogData(dbdevice, ref lt);
+								}
+								finally
+								{
+									MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), dbdevice);
+								}
 
 								DataView dvs = lt.DefaultView;
 								// The end bound is 23:59:59 of the to date so punches later on
 								// that day are kept.
-								dvs.RowFilter = " VDateTime between '" + dtFromDate.Date + "' and '" + dtToDate.Add(new TimeSpan(23, 59, 59)) + "'";
+								dvs.RowFilter = " VDateTime >= '" + dtFromDate.Date + "' and VDateTime <= '" + dtToDate.Add(new TimeSpan(23, 59, 59)) + "'";
 
-								// dtFromDate is not reset per device, so after the first device
-								// this loop does not run for later ones.
 								while (dtFromDate.AddDays(1) <= dtToDate)
 								{
 									dtFromDate = dtFromDate.AddDays(1); // Move to the next day
@@ -171,6 +179,12 @@ namespace GalmeRel
 				// The start date is kept so that each device reads the same range; dtFromDate is
 				// moved forward in the loop.
 				DateTime startDate = dtFromDate;
+				// The punches already stored, by device and time, are not stored again.
+				HashSet<string> stored = new HashSet<string>();
+				foreach (DataRow row in DB.DataFetch("Select device_no,dates From attendance_log").Rows)
+				{
+					stored.Add(row["device_no"] + " " + Convert.ToDateTime(row["dates"]).ToString("yyyy-MM-dd HH:mm:ss"));
+				}
 				for (int i = 0; i < dt.Rows.Count; i++)
 				{
 					dtFromDate = startDate;
@@ -181,19 +195,31 @@ namespace GalmeRel
 					{
 						// The from date itself is not read: the date moves a day ahead before each
 						// read, so the days after it up to the to date are covered.
-						while (dtFromDate.AddDays(1) <= dtToDate)
+						try
 						{
-							dtFromDate = dtFromDate.AddDays(1);
-							recs++;
-							dt1 = new DataTable();
-							dt1 = zkDevice.GetAllLogs(dtFromDate.ToString("yyyy-MM-dd"));
-							DB.DataCommandBulk("attendance_log", dt1);
-							// Invoke puts the label write on the UI thread, so this also works
-							// when run from a worker thread.
-							lbDate.Invoke(new Action(() => lbDate.Text = dtFromDate.ToString("dd-MM-yyyy")));
+							while (dtFromDate.AddDays(1) <= dtToDate)
+							{
+								dtFromDate = dtFromDate.AddDays(1);
+								recs++;
+								dt1 = new DataTable();
+								dt1 = zkDevice.GetAllLogs(dtFromDate.ToString("yyyy-MM-dd"));
+								foreach (DataRow row in dt1.Select())
+								{
+									if (stored.Contains(row["device_no"] + " " + Convert.ToDateTime(row["dates"]).ToString("yyyy-MM-dd HH:mm:ss")))
+									{
+										dt1.Rows.Remove(row);
+									}
+								}
+								DB.DataCommandBulk("attendance_log", dt1);
+								// Invoke puts the label write on the UI thread, so this also works
+								// when run from a worker thread.
+								lbDate.Invoke(new Action(() => lbDate.Text = dtFromDate.ToString("dd-MM-yyyy")));
+							}
 						}
-
-						zkDevice.Disconnect();
+						finally
+						{
+							zkDevice.Disconnect();
+						}
 						Cursor = Cursors.Default;
 						// The count shown is of the last day read only, as dt1 is replaced on
 						// every pass.
@@ -312,6 +338,8 @@ namespace GalmeRel
 						dv3 = dt.DefaultView;
 						dv3.RowFilter = "staff_code='" + row["staff_code"].ToString() + "'";
 						p_staff_time = row["staff_time"].ToString();
+						// The open row takes the first pair; each later pair gets a row of its own.
+						string attid = row["att_id"].ToString();
 						// Punches alternate: the first empty slot takes in time and the next takes
 						// out time; each full pair is written at once and the slots are cleared.
 						foreach (DataRow row1 in dv3.ToTable().Rows)
@@ -327,7 +355,11 @@ namespace GalmeRel
 
 							if (!string.IsNullOrEmpty(intime) && !string.IsNullOrEmpty(outtime))
 							{
-								updateTimeintAttendacne(p_staff_time, intime, outtime, "O", row["att_id"].ToString());
+								if (attid == "")
+									SetTimeintAttendacne(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
+								else
+									updateTimeintAttendacne(p_staff_time, intime, outtime, "O", attid);
+								attid = "";
 								intime = "";
 								outtime = "";
 								p_staff_time = "";
@@ -338,57 +370,63 @@ namespace GalmeRel
 						// inout 'I'.
 						if (!string.IsNullOrEmpty(intime))
 						{
-							updateTimeintAttendacne(p_staff_time, intime, outtime, "I", row["att_id"].ToString());
+							if (attid == "")
+								SetTimeintAttendacne(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
+							else
+								updateTimeintAttendacne(p_staff_time, intime, outtime, "I", attid);
 						}
 					}
 				}
-				else
+				// Staff without an open row get new rows; on the day's first run, every staff member.
+				DataTable dtStaff = DB.DataFetch("Select * from Staff order by staff_code");
+				foreach (DataRow row2 in dtStaff.Rows)
 				{
-
-					DataTable dtStaff = DB.DataFetch("Select * from Staff order by staff_code");
-					foreach (DataRow row2 in dtStaff.Rows)
+					intime = "";
+					outtime = "";
+					p_staff_time = "";
+					dv3 = dt.DefaultView;
+					dv3.RowFilter = "staff_code='" + row2["staff_code"].ToString() + "'";
+					// The staff row has a column per weekday, named by the three-letter day
+					// name of the date, holding that day's start time.
+					p_staff_time = row2[Convert.ToDateTime(date).ToString("ddd")].ToString();
+					// After the first run, staff with an open row were done above and staff
+					// without a new punch keep the rows they have.
+					if (dtAtt.Rows.Count > 0 && (dv3.Count == 0 || dtAtt.Select("staff_code='" + row2["staff_code"].ToString() + "'").Length > 0))
 					{
-						intime = "";
-						outtime = "";
-						p_staff_time = "";
-						dv3 = dt.DefaultView;
-						dv3.RowFilter = "staff_code='" + row2["staff_code"].ToString() + "'";
-						// The staff row has a column per weekday, named by the three-letter day
-						// name of the date, holding that day's start time.
-						p_staff_time = row2[Convert.ToDateTime(date).ToString("ddd")].ToString();
-						// Staff with no kept punch that day still get a row, with empty times.
-						if (dv3.Count == 0)
+						continue;
+					}
+					// Staff with no kept punch that day still get a row, with empty times.
+					if (dv3.Count == 0)
+					{
+						SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
+					}
+					else
+					{
+						foreach (DataRow row3 in dv3.ToTable().Rows)
+						{
+							if (string.IsNullOrEmpty(intime))
+							{
+								intime = Convert.ToDateTime(row3["dates"].ToString()).ToString("HH:mm:ss");
+							}
+							else
+							{
+								outtime = Convert.ToDateTime(row3["dates"].ToString()).ToString("HH:mm:ss");
+							}
+
+							if (!string.IsNullOrEmpty(intime) && !string.IsNullOrEmpty(outtime))
+							{
+								SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
+								intime = "";
+								outtime = "";
+								p_staff_time = "";
+							}
+						}
+						if (!string.IsNullOrEmpty(intime))
 						{
 							SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
 						}
-						else
-						{
-							foreach (DataRow row3 in dv3.ToTable().Rows)
-							{
-								if (string.IsNullOrEmpty(intime))
-								{
-									intime = Convert.ToDateTime(row3["dates"].ToString()).ToString("HH:mm:ss");
-								}
-								else
-								{
-									outtime = Convert.ToDateTime(row3["dates"].ToString()).ToString("HH:mm:ss");
-								}
-
-								if (!string.IsNullOrEmpty(intime) && !string.IsNullOrEmpty(outtime))
-								{
-									SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
-									intime = "";
-									outtime = "";
-									p_staff_time = "";
-								}
-							}
-							if (!string.IsNullOrEmpty(intime))
-							{
-								SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
-							}
-						}
-
 					}
+
 				}
 
 				// Marking the day's remaining 'F' punches as 'U' keeps them out of the next run
@@ -468,8 +506,8 @@ namespace GalmeRel
 		}
 
 		/// <summary>
-		/// Updates an existing Attendance row with the paired times; the condition worked out here
-		/// is not part of the update.
+		/// Updates an existing Attendance row with the paired times and the condition worked out
+		/// here; a row with an in time is present.
 		/// </summary>
 		private void updateTimeintAttendacne(string stafftime, string intime, string outtime, string status, string attid)
 		{
@@ -486,13 +524,12 @@ namespace GalmeRel
 
 			if (intime != "")
 			{
-				// Unlike the insert path, an empty start time here gives no condition rather than
-				// "Extra".
-				if (stafftime == "00:00")
+				// As on the insert path, a start time of "00:00" or empty counts as extra work.
+				if (stafftime == "00:00" || stafftime == "")
 				{
 					condition = "Extra";
 				}
-				else if (stafftime != "")
+				else
 				{
 					TimeSpan timeStart = TimeSpan.Parse(intime);
 					timeStart = timeStart.Subtract(TimeSpan.Parse(stafftime));
@@ -517,7 +554,7 @@ namespace GalmeRel
 				}
 			}
 
-			DB.DataCommand("Update Attendance Set in_time='" + intime + "',out_time='" + outtime + "',total_time='" + totaltime + "',inout='" + status + "' where att_id=" + attid, null, null, null, false);
+			DB.DataCommand("Update Attendance Set in_time='" + intime + "',out_time='" + outtime + "',total_time='" + totaltime + "',status='Present',condition='" + condition + "',inout='" + status + "' where att_id=" + attid, null, null, null, false);
 		}
 
 
@@ -534,7 +571,7 @@ namespace GalmeRel
 
 		private void bwSet_DoWork(object sender, DoWorkEventArgs e)
 		{
-			prb1.Value = 0;
+			prb1.Invoke(new Action(() => prb1.Value = 0));
 			DateTime dtFromDate = dtpFrom.Value;
 			DateTime dtToDate = dtpTo.Value;
 			int recs = 0;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Device;
 using Xunit;
@@ -74,6 +75,32 @@ namespace GalmeRel.Tests
                 Assert.Equal(new[] { "3 1 12/15/2026 09:00:00 F", "3 2 12/15/2026 09:30:00 F", "3 1 12/16/2026 09:00:00 F" },
                     Column("select device_no,staff_code,dates,att_status from attendance_log order by dates"));
                 Assert.Equal(new[] { "Message: New Data Found 1" }, app.Messages);
+
+                Monthly(app, Day.AddDays(1), Day.AddDays(3), form => App.Click(form, "brnRead"));
+                Assert.Equal(new[] { "3 1 12/15/2026 09:00:00 F", "3 2 12/15/2026 09:30:00 F", "3 1 12/16/2026 09:00:00 F", "3 1 12/17/2026 09:00:00 F" },
+                    Column("select device_no,staff_code,dates,att_status from attendance_log order by dates"));
+                device.Stop();
+            });
+        }
+
+        [Fact]
+        public void ReadNewReadsTheRangeFromEveryDeviceAndSkipsStoredPunchesOfItsLastDay()
+        {
+            App.Run(app =>
+            {
+                DeviceServer device = App.Device("1,2026-12-15 09:00:00,1", "1,2026-12-16 09:00:00,1");
+                App.Sql("insert into Device(device_no,port,ip_address,status,device_type) values('3','" + device.Port + "','127.0.0.1','Active','Device ZK')",
+                    "insert into Device(device_no,port,ip_address,status,device_type) values('4','" + device.Port + "','127.0.0.1','Active','Device ZK')",
+                    "insert into attendance_log(device_no,staff_code,dates,verify,att_status) values(3,'1','2026-12-16 09:00:00',1,'U')");
+                Monthly(app, Day, Day.AddDays(2), form =>
+                {
+                    typeof(MonthlyAttendance).GetField("dtFromDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Day);
+                    typeof(MonthlyAttendance).GetField("dtToDate", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, Day.AddDays(2));
+                    ((MonthlyAttendance)form).readattendance_new();
+                });
+                Assert.Equal(new[] { "3 12/15/2026 09:00:00 F", "3 12/16/2026 09:00:00 U", "4 12/15/2026 09:00:00 F", "4 12/16/2026 09:00:00 F" },
+                    Column("select device_no,dates,att_status from attendance_log order by device_no,dates"));
+                Assert.Equal(new[] { "Message: New Data Found 1", "Message: New Data Found 3" }, app.Messages);
                 device.Stop();
             });
         }
@@ -115,6 +142,18 @@ namespace GalmeRel.Tests
                 SetRange(app, Day, Day.AddDays(1));
                 Assert.Equal(new[] { "Early Before Time Present", "Good Good Time Present", "Late Late Present", "Away Absent Present", "Free Extra Present", "Gone Absent Absent" },
                     Column("select s.name,a.condition,a.status from attendance a inner join Staff s on s.staff_id=a.staff_id order by s.staff_code"));
+            });
+        }
+
+        [Fact]
+        public void ALaterSetGivesEachPairARowAndTakesInStaffWithoutAnOpenRow()
+        {
+            App.Run(app =>
+            {
+                AttendanceTests.SetOnceWithNewPunches();
+                SetRange(app, Day.AddDays(-1), Day);
+                Assert.Equal(AttendanceTests.RowsAfterTheLaterSet, AttendanceTests.AttendanceRows());
+                Assert.Equal(new[] { "U" }, Column("select distinct att_status from attendance_log"));
             });
         }
 

@@ -402,9 +402,9 @@ namespace GalmeRel
                                 if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                                 {
                                     if (attId == "")
-                                        SetTimeintAttendacne(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "O");
+                                        SetTimeInAttendance(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "O");
                                     else
-                                        updateTimeintAttendacne(staff_time, inTime, outTime, "O", attId);
+                                        updateTimeInAttendance(staff_time, inTime, outTime, "O", attId);
                                     attId = "";
                                     inTime = "";
                                     outTime = "";
@@ -414,9 +414,9 @@ namespace GalmeRel
                             if (!string.IsNullOrEmpty(inTime))
                             {
                                 if (attId == "")
-                                    SetTimeintAttendacne(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "I");
+                                    SetTimeInAttendance(dr["staff_id"].ToString(), dr["staff_code"].ToString(), staff_time, inTime, outTime, "I");
                                 else
-                                    updateTimeintAttendacne(staff_time, inTime, outTime, "I", attId);
+                                    updateTimeInAttendance(staff_time, inTime, outTime, "I", attId);
                             }
 
                         }
@@ -443,7 +443,7 @@ namespace GalmeRel
                         }
                         if (dv.Count == 0)
                         {
-                            SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
+                            SetTimeInAttendance(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
                         }
                         else
                         {
@@ -460,7 +460,7 @@ namespace GalmeRel
 
                                 if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                                 {
-                                    SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "O");
+                                    SetTimeInAttendance(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "O");
                                     inTime = "";
                                     outTime = "";
                                     staff_time = "";
@@ -468,7 +468,7 @@ namespace GalmeRel
                             }
                             if (!string.IsNullOrEmpty(inTime))
                             {
-                                SetTimeintAttendacne(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
+                                SetTimeInAttendance(srow["staff_id"].ToString(), srow["staff_code"].ToString(), staff_time, inTime, outTime, "I");
                             }
                         }
                     }
@@ -582,9 +582,9 @@ namespace GalmeRel
                             if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                             {
                                 if (attId == "")
-                                    SetTimeintAttendacne(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
+                                    SetTimeInAttendance(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
                                 else
-                                    updateTimeintAttendacne(staff_time, inTime, outTime, "O", attId);
+                                    updateTimeInAttendance(staff_time, inTime, outTime, "O", attId);
                                 attId = "";
                                 inTime = "";
                                 outTime = "";
@@ -598,9 +598,9 @@ namespace GalmeRel
                         if (!string.IsNullOrEmpty(inTime))
                         {
                             if (attId == "")
-                                SetTimeintAttendacne(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                                SetTimeInAttendance(dr["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
                             else
-                                updateTimeintAttendacne(staff_time, inTime, outTime, "I", attId);
+                                updateTimeInAttendance(staff_time, inTime, outTime, "I", attId);
                         }
                     }
                 }
@@ -626,7 +626,7 @@ namespace GalmeRel
                     if (logs.Length == 0)
                     {
                         // No punch logs for this staff.
-                        SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                        SetTimeInAttendance(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
                     }
                     else
                     {
@@ -643,7 +643,7 @@ namespace GalmeRel
                             }
                             if (!string.IsNullOrEmpty(inTime) && !string.IsNullOrEmpty(outTime))
                             {
-                                SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
+                                SetTimeInAttendance(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "O");
                                 inTime = "";
                                 outTime = "";
                                 staff_time = "";
@@ -651,7 +651,7 @@ namespace GalmeRel
                         }
                         if (!string.IsNullOrEmpty(inTime))
                         {
-                            SetTimeintAttendacne(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
+                            SetTimeInAttendance(srow["staff_id"].ToString(), staffCode, staff_time, inTime, outTime, "I");
                         }
                     }
                 }
@@ -673,7 +673,7 @@ namespace GalmeRel
         /// <summary>
         /// Inserts one attendance row and sets its condition from the configured minute thresholds.
         /// </summary>
-        private void SetTimeintAttendacne(string staffid, string staffcode, string stafftime, string intime, string outtime, string status)
+        private void SetTimeInAttendance(string staffid, string staffcode, string stafftime, string intime, string outtime, string status)
         {
             try
             {
@@ -757,7 +757,7 @@ namespace GalmeRel
         /// <summary>
         /// Writes a new in/out pair to an existing attendance row chosen by att_id.
         /// </summary>
-        private void updateTimeintAttendacne(string stafftime, string intime, string outtime, string status, string attid)
+        private void updateTimeInAttendance(string stafftime, string intime, string outtime, string status, string attid)
         {
             string condition = "";
             try

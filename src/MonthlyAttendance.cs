@@ -356,9 +356,9 @@ namespace GalmeRel
 							if (!string.IsNullOrEmpty(intime) && !string.IsNullOrEmpty(outtime))
 							{
 								if (attid == "")
-									SetTimeintAttendacne(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
+									SetTimeInAttendance(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
 								else
-									updateTimeintAttendacne(p_staff_time, intime, outtime, "O", attid);
+									updateTimeInAttendance(p_staff_time, intime, outtime, "O", attid);
 								attid = "";
 								intime = "";
 								outtime = "";
@@ -371,9 +371,9 @@ namespace GalmeRel
 						if (!string.IsNullOrEmpty(intime))
 						{
 							if (attid == "")
-								SetTimeintAttendacne(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
+								SetTimeInAttendance(row["staff_id"].ToString(), row["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
 							else
-								updateTimeintAttendacne(p_staff_time, intime, outtime, "I", attid);
+								updateTimeInAttendance(p_staff_time, intime, outtime, "I", attid);
 						}
 					}
 				}
@@ -398,7 +398,7 @@ namespace GalmeRel
 					// Staff with no kept punch that day still get a row, with empty times.
 					if (dv3.Count == 0)
 					{
-						SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
+						SetTimeInAttendance(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
 					}
 					else
 					{
@@ -415,7 +415,7 @@ namespace GalmeRel
 
 							if (!string.IsNullOrEmpty(intime) && !string.IsNullOrEmpty(outtime))
 							{
-								SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
+								SetTimeInAttendance(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "O", date);
 								intime = "";
 								outtime = "";
 								p_staff_time = "";
@@ -423,7 +423,7 @@ namespace GalmeRel
 						}
 						if (!string.IsNullOrEmpty(intime))
 						{
-							SetTimeintAttendacne(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
+							SetTimeInAttendance(row2["staff_id"].ToString(), row2["staff_code"].ToString(), p_staff_time, intime, outtime, "I", date);
 						}
 					}
 
@@ -439,7 +439,7 @@ namespace GalmeRel
 		/// Inserts one Attendance row; inout is 'O' for a full in/out pair and 'I' for an in time
 		/// alone or no punch.
 		/// </summary>
-		private void SetTimeintAttendacne(string staffid, string staffcode, string stafftime, string intime, string outtime, string status, string date)
+		private void SetTimeInAttendance(string staffid, string staffcode, string stafftime, string intime, string outtime, string status, string date)
 		{
 			string condition = "";
 			string totaltime = "";
@@ -509,7 +509,7 @@ namespace GalmeRel
 		/// Updates an existing Attendance row with the paired times and the condition worked out
 		/// here; a row with an in time is present.
 		/// </summary>
-		private void updateTimeintAttendacne(string stafftime, string intime, string outtime, string status, string attid)
+		private void updateTimeInAttendance(string stafftime, string intime, string outtime, string status, string attid)
 		{
 			string condition = "";
 			string totaltime = "";

@@ -19,7 +19,7 @@ namespace GalmeRel
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.label1 = new System.Windows.Forms.Label();
-            this.brnRead = new System.Windows.Forms.Button();
+            this.btnRead = new System.Windows.Forms.Button();
             this.dtpDate = new System.Windows.Forms.DateTimePicker();
             this.btnDelete = new System.Windows.Forms.Button();
             this.label23 = new System.Windows.Forms.Label();
@@ -77,19 +77,19 @@ namespace GalmeRel
             this.label1.TabIndex = 5;
             this.label1.Text = "Daily Attendance";
             // 
-            // brnRead
+            // btnRead
             // 
-            this.brnRead.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(65)))), ((int)(((byte)(80)))));
-            this.brnRead.FlatAppearance.BorderSize = 0;
-            this.brnRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.brnRead.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
-            this.brnRead.Location = new System.Drawing.Point(9, 60);
-            this.brnRead.Name = "brnRead";
-            this.brnRead.Size = new System.Drawing.Size(128, 30);
-            this.brnRead.TabIndex = 1;
-            this.brnRead.Text = "Read Attendance";
-            this.brnRead.UseVisualStyleBackColor = false;
-            this.brnRead.Click += new System.EventHandler(this.btnConnect_Click);
+            this.btnRead.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(65)))), ((int)(((byte)(80)))));
+            this.btnRead.FlatAppearance.BorderSize = 0;
+            this.btnRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnRead.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
+            this.btnRead.Location = new System.Drawing.Point(9, 60);
+            this.btnRead.Name = "btnRead";
+            this.btnRead.Size = new System.Drawing.Size(128, 30);
+            this.btnRead.TabIndex = 1;
+            this.btnRead.Text = "Read Attendance";
+            this.btnRead.UseVisualStyleBackColor = false;
+            this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
             // 
             // dtpDate
             // 
@@ -298,7 +298,7 @@ namespace GalmeRel
             // 
             this.groupBox1.Controls.Add(this.btnAutoRead);
             this.groupBox1.Controls.Add(this.dtpDate);
-            this.groupBox1.Controls.Add(this.brnRead);
+            this.groupBox1.Controls.Add(this.btnRead);
             this.groupBox1.Controls.Add(this.btnDelete);
             this.groupBox1.Controls.Add(this.btnSetAttendance);
             this.groupBox1.Location = new System.Drawing.Point(683, 12);
@@ -540,7 +540,7 @@ namespace GalmeRel
         }
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button brnRead;
+        private System.Windows.Forms.Button btnRead;
         private System.Windows.Forms.DateTimePicker dtpDate;
         private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Label label23;

@@ -83,7 +83,7 @@ namespace GalmeRel
             cmbSShift.SelectedIndex = -1;
         }
 
-        private void btnConnect_Click(object sender, EventArgs e)
+        private void btnRead_Click(object sender, EventArgs e)
         {
             // The connection is opened around the read because readattendance_new does not open or
             // close it itself.

@@ -29,7 +29,7 @@ namespace GalmeRel
         private Label lblState;
         private ErrorProvider ep1;
         private GroupBox groupBox1;
-        private Button brnSave;
+        private Button btnSave;
         private Label label5;
         private TextBox txtLate;
         private Label label7;
@@ -279,7 +279,7 @@ namespace GalmeRel
             };
         }
 
-        private void brnSave_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             int late, absent, before;
@@ -429,7 +429,7 @@ namespace GalmeRel
             this.txtAbsent = new TextBox();
             this.label6 = new Label();
             this.txtLate = new TextBox();
-            this.brnSave = new Button();
+            this.btnSave = new Button();
             this.label5 = new Label();
             this.dgvLog = new DataGridView();
             this.btnViewLog = new Button();
@@ -624,7 +624,7 @@ namespace GalmeRel
             this.groupBox1.Controls.Add(this.txtAbsent);
             this.groupBox1.Controls.Add(this.label6);
             this.groupBox1.Controls.Add(this.txtLate);
-            this.groupBox1.Controls.Add(this.brnSave);
+            this.groupBox1.Controls.Add(this.btnSave);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Location = new Point(511, 53);
             this.groupBox1.Name = "groupBox1";
@@ -697,18 +697,18 @@ namespace GalmeRel
             this.txtLate.TabIndex = 0;
             this.txtLate.KeyPress += new KeyPressEventHandler(this.txtDeviceNo_KeyPress);
             this.txtLate.Leave += new EventHandler(this.txtLate_Leave);
-            // brnSave
-            this.brnSave.BackColor = Color.FromArgb(0, 65, 80);
-            this.brnSave.FlatAppearance.BorderSize = 0;
-            this.brnSave.FlatStyle = FlatStyle.Flat;
-            this.brnSave.ForeColor = Color.FromArgb(252, 252, 252);
-            this.brnSave.Location = new Point(62, 139);
-            this.brnSave.Name = "brnSave";
-            this.brnSave.Size = new Size(128, 30);
-            this.brnSave.TabIndex = 3;
-            this.brnSave.Text = "Update";
-            this.brnSave.UseVisualStyleBackColor = false;
-            this.brnSave.Click += new EventHandler(this.brnSave_Click);
+            // btnSave
+            this.btnSave.BackColor = Color.FromArgb(0, 65, 80);
+            this.btnSave.FlatAppearance.BorderSize = 0;
+            this.btnSave.FlatStyle = FlatStyle.Flat;
+            this.btnSave.ForeColor = Color.FromArgb(252, 252, 252);
+            this.btnSave.Location = new Point(62, 139);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(128, 30);
+            this.btnSave.TabIndex = 3;
+            this.btnSave.Text = "Update";
+            this.btnSave.UseVisualStyleBackColor = false;
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // label5
             this.label5.AutoSize = true;
             this.label5.Location = new Point(6, 32);

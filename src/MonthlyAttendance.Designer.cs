@@ -16,7 +16,7 @@ namespace GalmeRel
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-			this.brnRead = new System.Windows.Forms.Button();
+			this.btnRead = new System.Windows.Forms.Button();
 			this.btnDelete = new System.Windows.Forms.Button();
 			this.btnSetAttendance = new System.Windows.Forms.Button();
 			this.dtpFrom = new System.Windows.Forms.DateTimePicker();
@@ -45,19 +45,19 @@ namespace GalmeRel
 			this.label1.TabIndex = 6;
 			this.label1.Text = "Monthly Attendance";
 			// 
-			// brnRead
+			// btnRead
 			// 
-			this.brnRead.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(65)))), ((int)(((byte)(80)))));
-			this.brnRead.FlatAppearance.BorderSize = 0;
-			this.brnRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.brnRead.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
-			this.brnRead.Location = new System.Drawing.Point(26, 151);
-			this.brnRead.Name = "brnRead";
-			this.brnRead.Size = new System.Drawing.Size(122, 30);
-			this.brnRead.TabIndex = 63;
-			this.brnRead.Text = "Read Attendance";
-			this.brnRead.UseVisualStyleBackColor = false;
-			this.brnRead.Click += new System.EventHandler(this.brnRead_Click);
+			this.btnRead.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(65)))), ((int)(((byte)(80)))));
+			this.btnRead.FlatAppearance.BorderSize = 0;
+			this.btnRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnRead.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(252)))), ((int)(((byte)(252)))));
+			this.btnRead.Location = new System.Drawing.Point(26, 151);
+			this.btnRead.Name = "btnRead";
+			this.btnRead.Size = new System.Drawing.Size(122, 30);
+			this.btnRead.TabIndex = 63;
+			this.btnRead.Text = "Read Attendance";
+			this.btnRead.UseVisualStyleBackColor = false;
+			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
 			// 
 			// btnDelete
 			// 
@@ -188,7 +188,7 @@ namespace GalmeRel
 			this.panel1.Controls.Add(this.dtpTo);
 			this.panel1.Controls.Add(this.label2);
 			this.panel1.Controls.Add(this.label4);
-			this.panel1.Controls.Add(this.brnRead);
+			this.panel1.Controls.Add(this.btnRead);
 			this.panel1.Controls.Add(this.btnDelete);
 			this.panel1.Controls.Add(this.btnSetAttendance);
 			this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -215,7 +215,7 @@ namespace GalmeRel
 		}
 
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Button brnRead;
+		private System.Windows.Forms.Button btnRead;
 		private System.Windows.Forms.Button btnDelete;
 		private System.Windows.Forms.Button btnSetAttendance;
 		private System.Windows.Forms.DateTimePicker dtpFrom;

@@ -26,7 +26,7 @@ namespace GalmeRel
 			Cursor = Cursors.Default;
 		}
 
-		private void brnRead_Click(object sender, EventArgs e)
+		private void btnRead_Click(object sender, EventArgs e)
 		{
 			dtFromDate = dtpFrom.Value;
 			dtToDate = dtpTo.Value;

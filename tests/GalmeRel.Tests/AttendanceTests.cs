@@ -54,7 +54,7 @@ namespace GalmeRel.Tests
             {
                 DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "2,2026-12-14 09:05:00,1", "1,2026-12-15 09:00:00,1");
                 Device("1", device.Port);
-                App.Click(Daily(Day), "brnRead");
+                App.Click(Daily(Day), "btnRead");
                 DataTable log = App.Rows("select * from attendance_log order by dates");
                 Assert.Equal(new[] { Day.AddHours(9), Day.AddHours(9).AddMinutes(5) }, log.Rows.Cast<DataRow>().Select(r => (DateTime)r["dates"]));
                 Assert.Equal(new[] { "1", "2" }, log.Rows.Cast<DataRow>().Select(r => r["staff_code"]));
@@ -74,7 +74,7 @@ namespace GalmeRel.Tests
                 Device("1", device.Port);
                 Device("2", device.Port, "InActive");
                 Punch(1, "2026-12-14 09:00:00");
-                App.Click(Daily(Day), "brnRead");
+                App.Click(Daily(Day), "btnRead");
                 Assert.Equal(new[] { "Error: Error connecting to device 9 ", "Message: New Data Found 1" }, app.Messages);
                 Assert.Equal(2, App.Rows("select * from attendance_log").Rows.Count);
                 device.Stop();

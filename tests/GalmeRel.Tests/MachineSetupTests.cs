@@ -148,7 +148,7 @@ namespace GalmeRel.Tests
                 App.Set(setup, "txtLate", "7");
                 App.Set(setup, "txtAbsent", "");
                 App.Set(setup, "txtBefore", "3");
-                App.Click(setup, "brnSave");
+                App.Click(setup, "btnSave");
                 DataRow saved = App.Rows("select * from software_setting").Rows[0];
                 Assert.Equal(new object[] { 7L, 0L, 3L }, new[] { saved["late_minute"], saved["absent_minute"], saved["before_minute"] });
                 Assert.Equal("7", DB.dtSettings.Rows[0]["late_minute"].ToString());

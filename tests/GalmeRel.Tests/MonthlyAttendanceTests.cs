@@ -71,12 +71,12 @@ namespace GalmeRel.Tests
                 DeviceServer device = App.Device("1,2026-12-14 09:00:00,1", "1,2026-12-15 09:00:00,1", "2,2026-12-15 09:30:00,1",
                     "1,2026-12-16 09:00:00,1", "1,2026-12-17 09:00:00,1");
                 App.Sql("insert into Device(device_no,port,ip_address,status,device_type) values('3','" + device.Port + "','127.0.0.1','Active','Device ZK')");
-                Monthly(app, Day, Day.AddDays(2), form => App.Click(form, "brnRead"));
+                Monthly(app, Day, Day.AddDays(2), form => App.Click(form, "btnRead"));
                 Assert.Equal(new[] { "3 1 12/15/2026 09:00:00 F", "3 2 12/15/2026 09:30:00 F", "3 1 12/16/2026 09:00:00 F" },
                     Column("select device_no,staff_code,dates,att_status from attendance_log order by dates"));
                 Assert.Equal(new[] { "Message: New Data Found 1" }, app.Messages);
 
-                Monthly(app, Day.AddDays(1), Day.AddDays(3), form => App.Click(form, "brnRead"));
+                Monthly(app, Day.AddDays(1), Day.AddDays(3), form => App.Click(form, "btnRead"));
                 Assert.Equal(new[] { "3 1 12/15/2026 09:00:00 F", "3 2 12/15/2026 09:30:00 F", "3 1 12/16/2026 09:00:00 F", "3 1 12/17/2026 09:00:00 F" },
                     Column("select device_no,staff_code,dates,att_status from attendance_log order by dates"));
                 device.Stop();

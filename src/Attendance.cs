@@ -65,7 +65,7 @@ namespace GalmeRel
         /// <summary>
         /// Loads every record for the single processing date, with no filters applied.
         /// </summary>
-        void loadareadttendance()
+        void loaddayattendance()
         {
             DataTable dtview = DB.DataFetch("Select a.att_id,a.staff_id,s.name,a.staff_code,a.dates,a.staff_time,a.in_time,a.out_time,a.total_time,a.status,a.condition,s.department," +
                 "s.designation,s.staff_type From attendance a inner join staff s on s.staff_id = a.staff_id Where dates >= '" + dtpDate.Value.ToString("yyyy-MM-dd 00:00:00") + "' and dates <= '" + dtpDate.Value.ToString("yyyy-MM-dd 23:59:59") + "'  order by s.name");
@@ -113,7 +113,7 @@ namespace GalmeRel
                     dtAttendance.Columns.Add("dates", typeof(DateTime));
 
                     string currentDate = dtpDate.Value.ToString("yyyy-MM-dd");
-                    int nw = 0;
+                    int newCount = 0;
 
                     // Load existing logs for the current day outside the loop.
                     DataTable existingLogs = DB.DataFetch("select * from attendance_log where convert(date,dates)='" + currentDate + "'");
@@ -122,8 +122,7 @@ namespace GalmeRel
                     // continues with the next.
                     for (int i = 0; i < dtDevice.Rows.Count; i++)
                     {
-                        bool isConnected = false;
-                        string attdn = "";
+                        string punchTime = "";
                         string device_no = dtDevice.Rows[i]["device_no"].ToString();
 
                         try
@@ -135,7 +134,7 @@ namespace GalmeRel
 
                             // The SDK call takes a device type code: 1 for a device_type of
                             // exactly "Device ZK", 2 for anything else.
-                            int typeVal = (dtDevice.Rows[i]["device_type"].ToString() == "Device ZK") ? 1 : 2;
+                            int deviceType = (dtDevice.Rows[i]["device_type"].ToString() == "Device ZK") ? 1 : 2;
                             // A return value of 0 is treated as connected. Any other value goes to
                             // the error branch and the loop moves on to the next device.
                             if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(
@@ -143,21 +142,21 @@ namespace GalmeRel
                                     dtDevice.Rows[i]["ip_address"].ToString(),
                                     int.Parse(dtDevice.Rows[i]["port"].ToString()),
                                     0,
-                                    typeVal) == 0)
+                                    deviceType) == 0)
                             {
                                 MantraBioTimeDLL.MantraBioTime.ReadAllLogData(
-                                    typeVal,
+                                    deviceType,
                                     ref dtLogs);
                                 MantraBioTimeDLL.MantraBioTime.DisConnectTCP(
                                     int.Parse(dtDevice.Rows[i]["device_no"].ToString()),
-                                    typeVal);
+                                    deviceType);
 
                                 // Process only new logs and those that match the current day.
                                 foreach (DataRow dr1 in dtLogs.Rows)
                                 {
                                     // Timestamp normalised to yyyy-MM-dd HH:mm:ss so it can match
                                     // the stored dates in the Select filter.
-                                    attdn = DateTime.Parse(dr1["VDateTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                                    punchTime = DateTime.Parse(dr1["VDateTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
                                     DataRow dtrow = dtAttendance.NewRow();
                                     dtrow["device_no"] = device_no;
                                     dtrow["staff_code"] = dr1["UserId"].ToString();
@@ -166,16 +165,16 @@ namespace GalmeRel
                                     dtrow["att_status"] = "F";
 
                                     // Check in memory if this log already exists (to avoid a DB roundtrip)
-                                    DataRow[] existingRows = existingLogs.Select("dates='" + attdn + "' and device_no='" + device_no + "'");
+                                    DataRow[] existingRows = existingLogs.Select("dates='" + punchTime + "' and device_no='" + device_no + "'");
                                     // A log is kept only if no stored row has the same timestamp
                                     // and device, and if it falls on the selected day. Logs the
                                     // device holds for other days are dropped.
-                                    if (existingRows.Length == 0 && DateTime.Parse(attdn).ToString("yyyy-MM-dd") == currentDate)
+                                    if (existingRows.Length == 0 && DateTime.Parse(punchTime).ToString("yyyy-MM-dd") == currentDate)
                                     {
                                         dtAttendance.Rows.Add(dtrow);
-                                        // nw is never reset between devices, so the "New Data
+                                        // newCount is never reset between devices, so the "New Data
                                         // Found" message shows the running total for this read.
-                                        nw++;
+                                        newCount++;
                                     }
                                 }
                             }
@@ -209,7 +208,7 @@ namespace GalmeRel
                             {
                                 DB.DataCommandBulk("attendance_log", dtAttendance);
                                 // Message boxes are shown only when auto read is off.
-                                if (!autoread) DB.Messagebox("New Data Found " + nw.ToString());
+                                if (!autoread) DB.Messagebox("New Data Found " + newCount.ToString());
 
                             }
                             else
@@ -506,11 +505,11 @@ namespace GalmeRel
                 DB.Con_Open();
                 Cursor.Current = Cursors.WaitCursor;
 
-                // Step 1: Load attendance logs for the selected day that are still marked as not processed.
+                // Load attendance logs for the selected day that are still marked as not processed.
                 string punchQuery = $"SELECT * FROM attendance_log WHERE CONVERT(DATE, dates) = '{dtpDate.Value:yyyy-MM-dd}' AND att_status = 'F' ORDER BY staff_code, dates";
                 DataTable dt = DB.DataFetch(punchQuery);
 
-                // Step 2: Mark duplicate punches (within 2 minutes of each other) as rejected in one pass.
+                // Mark duplicate punches (within 2 minutes of each other) as rejected in one pass.
                 Dictionary<string, DateTime> lastPunch = new Dictionary<string, DateTime>();
                 List<int> rejectIds = new List<int>();
                 foreach (DataRow row in dt.Rows)
@@ -538,7 +537,7 @@ namespace GalmeRel
                     DB.DataCommand($"UPDATE attendance_log SET att_status = 'R' WHERE att_log_id IN ({ids})");
                 }
 
-                // Step 3: In-memory grouping - reload valid punch logs (status still 'F') for the day.
+                // In-memory grouping - reload valid punch logs (status still 'F') for the day.
                 punchQuery = $"SELECT DISTINCT * FROM attendance_log WHERE CONVERT(DATE, dates) = '{dtpDate.Value:yyyy-MM-dd}' AND att_status = 'F' ORDER BY staff_code, dates";
                 dt = DB.DataFetch(punchQuery);
 
@@ -655,7 +654,7 @@ namespace GalmeRel
                         }
                     }
                 }
-                // Step 4: Mark all the punch logs for the day as updated.
+                // Mark all the punch logs for the day as updated.
                 DB.DataCommand($"UPDATE attendance_log SET att_status = 'U' WHERE CONVERT(DATE, dates) = '{dtpDate.Value:yyyy-MM-dd}' AND att_status = 'F'");
                 return true;
             }
@@ -882,7 +881,7 @@ namespace GalmeRel
             {
                 // onlyOneAtt is true only when extra_time is exactly "No". If TryParse fails,
                 // late, absent and before are set to 0.
-                onlyOneAtt = DB.dtSettings.Rows[0]["extra_time"].ToString() == "No" ? true : false;
+                onlyOneAtt = DB.dtSettings.Rows[0]["extra_time"].ToString() == "No";
                 int.TryParse(DB.dtSettings.Rows[0]["late_minute"].ToString(), out late);
                 int.TryParse(DB.dtSettings.Rows[0]["absent_minute"].ToString(), out absent);
                 int.TryParse(DB.dtSettings.Rows[0]["before_minute"].ToString(), out before);
@@ -900,10 +899,9 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
                 // A copy is handed to the report, so the report's data does not change when the
                 // grid is later rebound.
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceDateReport.rpt");
@@ -925,8 +923,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceTypeReport.rpt");
@@ -1030,8 +1027,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceNameWiseReport.rpt");
@@ -1053,8 +1049,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceAnalysisReport.rpt");
@@ -1076,8 +1071,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceShiftMonthlyReport.rpt");
@@ -1099,8 +1093,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceDepartmentReport.rpt");
@@ -1122,8 +1115,7 @@ namespace GalmeRel
             }
             else
             {
-                DataTable table1 = new DataTable();
-                table1 = ((DataTable)dgvView.DataSource).Copy();
+                DataTable table1 = ((DataTable)dgvView.DataSource).Copy();
                 Print pp = new Print();
                 ReportDocument cr = new ReportDocument();
                 cr.Load(DB.startupPath + @"\Reports\AttendanceMonthlyReport.rpt");

@@ -30,9 +30,6 @@ namespace GalmeRel
 		{
 			dtFromDate = dtpFrom.Value;
 			dtToDate = dtpTo.Value;
-			// A range of N days gives N-1 passes, because the loop below moves a day ahead before
-			// each read.
-			int dys = (int)(dtpTo.Value.Date - dtpFrom.Value.Date).TotalDays;
 			DB.Con_Open();
 			readattendance();
 		}
@@ -64,32 +61,31 @@ namespace GalmeRel
 					for (int i = 0; i < deviceTable.Rows.Count; i++)
 					{
 						dtFromDate = startDate;
-						bool success = false;
-						string test = "";
+						string punchTime = "";
 						string device_no = deviceTable.Rows[i]["device_no"].ToString();
 
 						try
 						{
-							DataTable lt = new DataTable();
+							DataTable logs = new DataTable();
 							// dt is shared by all devices, so it is cleared before each device's
 							// new rows are gathered.
 							dt.Clear();
-							int dbdevice = deviceTable.Rows[i]["device_type"].ToString() == "Device ZK" ? 1 : 2;
+							int deviceType = deviceTable.Rows[i]["device_type"].ToString() == "Device ZK" ? 1 : 2;
 
 							// Attempt to connect to device
-							if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), deviceTable.Rows[i]["ip_address"].ToString(), int.Parse(deviceTable.Rows[i]["port"].ToString()), 0, dbdevice) == 0)
+							if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), deviceTable.Rows[i]["ip_address"].ToString(), int.Parse(deviceTable.Rows[i]["port"].ToString()), 0, deviceType) == 0)
 							{
 								// Fetch logs
 								try
 								{
-									MantraBioTimeDLL.MantraBioTime.ReadAllLogData(dbdevice, ref lt);
+									MantraBioTimeDLL.MantraBioTime.ReadAllLogData(deviceType, ref logs);
 								}
 								finally
 								{
-									MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), dbdevice);
+									MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(deviceTable.Rows[i]["device_no"].ToString()), deviceType);
 								}
 
-								DataView dvs = lt.DefaultView;
+								DataView dvs = logs.DefaultView;
 								// The end bound is 23:59:59 of the to date so punches later on
 								// that day are kept.
 								dvs.RowFilter = " VDateTime >= '" + dtFromDate.Date + "' and VDateTime <= '" + dtToDate.Add(new TimeSpan(23, 59, 59)) + "'";
@@ -100,7 +96,7 @@ namespace GalmeRel
 
 									foreach (DataRow row in dvs.ToTable().Rows)
 									{
-										test = Convert.ToDateTime(row["VDateTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+										punchTime = Convert.ToDateTime(row["VDateTime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
 										DataRow drow = dt.NewRow();
 										drow["device_no"] = device_no;
 										drow["staff_code"] = row["UserId"].ToString();
@@ -109,12 +105,12 @@ namespace GalmeRel
 										drow["att_status"] = "F";
 
 										// Check for duplicate record
-										DataRow[] foundrows = attendanceData.Select("dates='" + test + "' AND device_no='" + device_no + "'");
+										DataRow[] foundrows = attendanceData.Select("dates='" + punchTime + "' AND device_no='" + device_no + "'");
 
 										// A punch is kept only when it is not already stored for
 										// the same time and device and falls on the day being
 										// walked.
-										if (foundrows.Length == 0 && DateTime.Parse(test).ToString("yyyy-MM-dd") == dtFromDate.ToString("yyyy-MM-dd"))// Only add new records
+										if (foundrows.Length == 0 && DateTime.Parse(punchTime).ToString("yyyy-MM-dd") == dtFromDate.ToString("yyyy-MM-dd"))// Only add new records
 										{
 											dt.Rows.Add(drow); // Add to new records
 											totalNewRecords++; // Increment counter for new records
@@ -175,7 +171,6 @@ namespace GalmeRel
 				Cursor = Cursors.WaitCursor;
 				DataTable dt = DB.DataFetch("Select * From Device where status='Active'");
 				DataTable dt1 = new DataTable();
-				int recs = 0;
 				// The start date is kept so that each device reads the same range; dtFromDate is
 				// moved forward in the loop.
 				DateTime startDate = dtFromDate;
@@ -200,8 +195,6 @@ namespace GalmeRel
 							while (dtFromDate.AddDays(1) <= dtToDate)
 							{
 								dtFromDate = dtFromDate.AddDays(1);
-								recs++;
-								dt1 = new DataTable();
 								dt1 = zkDevice.GetAllLogs(dtFromDate.ToString("yyyy-MM-dd"));
 								foreach (DataRow row in dt1.Select())
 								{
@@ -463,20 +456,20 @@ namespace GalmeRel
 				}
 				else
 				{
-					TimeSpan timeStart = TimeSpan.Parse(intime);
-					timeStart = timeStart.Subtract(TimeSpan.Parse(stafftime));
-					// i is minutes after the start time: under 5 is "Before Time", 5 to under 10
+					TimeSpan diff = TimeSpan.Parse(intime);
+					diff = diff.Subtract(TimeSpan.Parse(stafftime));
+					// Minutes after the start time: under 5 is "Before Time", 5 to under 10
 					// is "Good Time", 10 to 30 is "Late", over 30 is "Absent".
-					double i = timeStart.TotalMinutes;
-					if (i < 5)
+					double minutes = diff.TotalMinutes;
+					if (minutes < 5)
 					{
 						condition = "Before Time";
 					}
-					else if (i >= 10 && i <= 30)
+					else if (minutes >= 10 && minutes <= 30)
 					{
 						condition = "Late";
 					}
-					else if (i > 30)
+					else if (minutes > 30)
 					{
 						condition = "Absent";
 					}
@@ -531,18 +524,18 @@ namespace GalmeRel
 				}
 				else
 				{
-					TimeSpan timeStart = TimeSpan.Parse(intime);
-					timeStart = timeStart.Subtract(TimeSpan.Parse(stafftime));
-					double i = timeStart.TotalMinutes;
-					if (i < 5)
+					TimeSpan diff = TimeSpan.Parse(intime);
+					diff = diff.Subtract(TimeSpan.Parse(stafftime));
+					double minutes = diff.TotalMinutes;
+					if (minutes < 5)
 					{
 						condition = "Before Time";
 					}
-					else if (i >= 10 && i <= 30)
+					else if (minutes >= 10 && minutes <= 30)
 					{
 						condition = "Late";
 					}
-					else if (i > 30)
+					else if (minutes > 30)
 					{
 						condition = "Absent";
 					}

@@ -45,8 +45,8 @@ namespace GalmeRel
         private ComboBox cmbDeviceType;
         private Label label12;
         private int deviceid = 0;
-        ZKTecoDevice log = new ZKTecoDevice();
-        bool DConnected = false;
+        ZKTecoDevice device = new ZKTecoDevice();
+        bool deviceConnected = false;
         private System.ComponentModel.IContainer components = null;
 
         public Machine_Setup()
@@ -143,12 +143,12 @@ namespace GalmeRel
             }
             // The form is cleared before reloading, which resets deviceid to 0. The next Save then
             // inserts a new row unless another row is double-clicked.
-            this.clearcontroll();
+            this.clearcontrols();
             this.loaddata();
             Cursor.Current = Cursors.Default;
         }
 
-        private void clearcontroll()
+        private void clearcontrols()
         {
             // Resetting the id makes any following Save an insert and any following Delete a
             // no-op.
@@ -164,7 +164,7 @@ namespace GalmeRel
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            this.clearcontroll();
+            this.clearcontrols();
             // The terminal or database log grid is hidden and unbound, and its rows are cleared,
             // so a later Get Data starts empty.
             this.dgvLog.Visible = false;
@@ -183,7 +183,7 @@ namespace GalmeRel
                 DB.DataCommand("delete from Device Where device_id=" + deviceid.ToString());
                 DB.Con_Close();
             }
-            this.clearcontroll();
+            this.clearcontrols();
             this.loaddata();
             Cursor.Current = Cursors.Default;
         }
@@ -223,15 +223,15 @@ namespace GalmeRel
         {
             // Any device type other than "Device ZK", including an empty selection, is sent to the
             // library as type 2.
-            int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
+            int deviceType = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
             // A device number or port that is empty or not a number counts as no connection. A
             // return value of 0 from ConnectTCP counts as a successful connection.
             int no, port;
-            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, DT) == 0)
+            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, deviceType) == 0)
             {
                 DataTable LogList = new DataTable();
-                MantraBioTimeDLL.MantraBioTime.ReadAllLogData(DT,ref LogList);
-                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), DT);
+                MantraBioTimeDLL.MantraBioTime.ReadAllLogData(deviceType,ref LogList);
+                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), deviceType);
                 dgvLog.DataSource = LogList;
                 dgvLog.Visible = true;
             }
@@ -244,13 +244,13 @@ namespace GalmeRel
         private void btnTime_Click(object sender, EventArgs e)
         {
 
-            int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
+            int deviceType = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
             int no, port;
-            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, DT) == 0)
+            if (int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && MantraBioTimeDLL.MantraBioTime.ConnectTCP(no, this.txtIPAddress.Text, port,0, deviceType) == 0)
             {
                 string dvtime = "";
-                MantraBioTimeDLL.MantraBioTime.GetDeviceTime(DT, ref dvtime);
-                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), DT);
+                MantraBioTimeDLL.MantraBioTime.GetDeviceTime(deviceType, ref dvtime);
+                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), deviceType);
                 lblState.Text = dvtime;
             }
             else
@@ -344,12 +344,12 @@ namespace GalmeRel
                 this.txtIPAddress.Focus();
                 return;
             };
-            int DT = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
+            int deviceType = cmbDeviceType.Text.Trim() == "Device ZK" ? 1 : 2;
             // The result is reported by setting the label, on success and on failure alike.
-            if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(this.txtDeviceNo.Text), this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text),0, DT) == 0)
+            if (MantraBioTimeDLL.MantraBioTime.ConnectTCP(int.Parse(this.txtDeviceNo.Text), this.txtIPAddress.Text, int.Parse(this.txtDevicePort.Text),0, deviceType) == 0)
             {
                 this.lblState.Text = "Connect Successfully";
-                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), DT);
+                MantraBioTimeDLL.MantraBioTime.DisConnectTCP(int.Parse(this.txtDeviceNo.Text), deviceType);
             }
             else
             {
@@ -374,11 +374,11 @@ namespace GalmeRel
             // Like the other device buttons, this opens its own connection to the device in the
             // fields and closes it again.
             int no, port;
-            DConnected = int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && log.Connect(this.txtIPAddress.Text, port, no);
-            if(DConnected)
+            deviceConnected = int.TryParse(this.txtDeviceNo.Text, out no) && int.TryParse(this.txtDevicePort.Text, out port) && device.Connect(this.txtIPAddress.Text, port, no);
+            if(deviceConnected)
             {
-                var res =log.DeleteAdmin();
-                log.Disconnect();
+                var res =device.DeleteAdmin();
+                device.Disconnect();
                 DB.Messagebox("Admin Delete "+res.ToString());
             } else
             {

@@ -31,7 +31,7 @@ namespace GalmeRel
         {
             try
             {
-                string conString = "Data Source=(localdb)\\v11.0;AttachDbFilename=" + Application.StartupPath.ToString() + "\\Database\\My_Software.mdf;Integrated Security=True;MultipleActiveResultSets=true;";
+                string conString = "Data Source=(localdb)\\v11.0;AttachDbFilename=" + Application.StartupPath + "\\Database\\My_Software.mdf;Integrated Security=True;MultipleActiveResultSets=true;";
                 con = new SqlConnection(conString);
                 con.Open();
                 // Con_Close only closes an open connection, so the 500 ms wait below also applies
@@ -488,7 +488,7 @@ namespace GalmeRel
         public static void UpdateDB()
         {
             Con_Open();
-            string ver = Application.ProductVersion.ToString();
+            string ver = Application.ProductVersion;
             dtSettings = DB.DataFetch("Select * from software_setting");
 
             // Version 1.0
@@ -562,7 +562,7 @@ namespace GalmeRel
             // The backup file name carries a timestamp down to the second, so repeated backups
             // never overwrite one another. Quotes in the folder path are doubled before being
             // placed in the SQL text.
-            bool done = DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath.ToString()+ "\\Database\\My_Software.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
+            bool done = DataCommandQuery("BACKUP DATABASE ["+Application.StartupPath+ "\\Database\\My_Software.mdf] TO DISK = '"+(backUpPath ?? "").Replace("'", "''")+"\\" + DateTime.Now.ToString("dd_MMMM_yyyy_HH_mm_ss_tt") + "_galmerel.bak';");
 
             Con_Close();
             // A failed BACKUP command has already shown its error, so success is shown only after
@@ -580,7 +580,7 @@ namespace GalmeRel
         {
 
             string sourcePath = "My_Software.mdf";
-            string sorcFile = startupPath + "\\Database\\My_Software.mdf";
+            string sourceFile = startupPath + "\\Database\\My_Software.mdf";
             // Timestamp format gives a name such as My_Software_05-03-2024_14-30-00.mdf.
             string newFilename = Path.GetFileNameWithoutExtension(sourcePath) +"_" + DateTime.Now.ToString("dd-MM-yyyy_HH-mm-ss");
             string fileName = newFilename + Path.GetExtension(sourcePath);
@@ -589,10 +589,10 @@ namespace GalmeRel
             folder.SelectedPath = Settings.Default.backup;
             if (folder.ShowDialog() == DialogResult.OK)
             {
-                string backuppath = folder.SelectedPath.ToString();
+                string backuppath = folder.SelectedPath;
                 fileName = Path.Combine(backuppath, fileName);
-                File.Copy(sorcFile, fileName, true);
-                Settings.Default.backup = folder.SelectedPath.ToString();
+                File.Copy(sourceFile, fileName, true);
+                Settings.Default.backup = folder.SelectedPath;
                 Settings.Default.Save();
                 MessageBox.Show("successful Backup! ");
             }
